@@ -1,0 +1,9 @@
+namespace Microsoft.Office.Interop.Outlook {
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Receives the newly opened explorer as an interface reference.
+    /// </summary>
+    [TypeIdentifier("00062fff-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Outlook.ExplorersEvents_NewExplorerEventHandler")]
+    public delegate void ExplorersEvents_NewExplorerEventHandler([In, MarshalAs(UnmanagedType.Interface)] Explorer Explorer);
+}
