@@ -4,7 +4,7 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 using System.Text;
-using BrasaDex.PreProcessor;
+using SpamBlazer.PreProcessor;
 
 namespace SymeTia
 {
@@ -114,7 +114,7 @@ namespace SymeTia
                 builderExceptionMessage.Append(e.Message);
                 //---
                 DialogResult result = MessageBox.Show(builderExceptionMessage.ToString(),
-                                                      SB_CUtility.m_stStringBrasaDexCaption,
+                                                      SB_CUtility.m_stStringSpamBlazerCaption,
                                                       MessageBoxButtons.OK,
                                                       MessageBoxIcon.Information);
             }
@@ -142,7 +142,7 @@ namespace SymeTia
                 builderExceptionMessage.Append(e.Message);
                 //---
                 DialogResult result = MessageBox.Show(builderExceptionMessage.ToString(),
-                                                      SB_CUtility.m_stStringBrasaDexCaption);
+                                                      SB_CUtility.m_stStringSpamBlazerCaption);
             }
         }
     }//---end SB_CEncoderValues

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Serialization;
-using BrasaDex.PreProcessor;
+using SpamBlazer.PreProcessor;
 
 namespace SymeTia
 {
@@ -131,7 +131,7 @@ namespace SymeTia
                 builderExceptionMessage.Append(e.Message);
                 //---
                 DialogResult result = MessageBox.Show(builderExceptionMessage.ToString(),
-                                                      SB_CUtility.m_stStringBrasaDexCaption,
+                                                      SB_CUtility.m_stStringSpamBlazerCaption,
                                                       MessageBoxButtons.OK,
                                                       MessageBoxIcon.Information);
             }
@@ -177,7 +177,7 @@ namespace SymeTia
                 builderExceptionMessage.Append(e.Message);
                 //---
                 DialogResult result = MessageBox.Show(builderExceptionMessage.ToString(),
-                                                      SB_CUtility.m_stStringBrasaDexCaption);
+                                                      SB_CUtility.m_stStringSpamBlazerCaption);
             }
         }
     }//---end SB_CPublicBlackLists

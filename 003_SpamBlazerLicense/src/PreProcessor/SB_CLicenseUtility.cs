@@ -8,7 +8,6 @@ using System.Security.AccessControl;
 using System.Windows.Forms;
 
 
-using SpamBlazerDataAccess2010;
 
 namespace SpamBlazerLicense.PreProcessor
 {

@@ -7,7 +7,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace BrasaDex.PreProcessor
+namespace SpamBlazer.PreProcessor
 {
     /*--- This is the Utility Class in which static data members all the various 
      * BrasaDex classes need belong. These stuff are used in main 
@@ -28,8 +28,8 @@ namespace BrasaDex.PreProcessor
         /*--- BrasaDex stuff ---*/
         //---
         public static string m_stStringInboxFolder = "Inbox";
-        public static string m_stStringBrasaDexCaption = "BrasaDex Technologies";
-        public static string m_stStringBrasaDexFolder = "BrasaDex";
+        public static string m_stStringSpamBlazerCaption = "BrasaDex Technologies";
+        public static string m_stStringSpamBlazerFolder = "BrasaDex";
         public static string m_stStringBrasaDexHeader = "BrasaDex Technologies";
 
        
@@ -118,7 +118,7 @@ namespace BrasaDex.PreProcessor
         }
 
         //---
-        public static string GetBrasaDex2003ProductID
+        public static string GetSpamBlazer2003ProductID
         {
             get
             {
@@ -249,7 +249,7 @@ namespace BrasaDex.PreProcessor
         [Conditional("DISPLAY_BRASADEX_MESSAGEBOX")]
         public static void vDisplayBrasaDexMessageBox(string stringDisplayMessage)
         {
-            MessageBox.Show(stringDisplayMessage, SB_CUtility.m_stStringBrasaDexCaption);
+            MessageBox.Show(stringDisplayMessage, SB_CUtility.m_stStringSpamBlazerCaption);
         }//---end vDisplayBrasaDexMessageBox
 
         //---
@@ -304,4 +304,4 @@ namespace BrasaDex.PreProcessor
         es_LeftLessThanRight = -1000,
         es_LeftGreaterThanRight = 1000
     }//---end SB_ESorterValues
-}//---end namespace BrasaDex::PreProcessor
+}//---end namespace SpamBlazer::PreProcessor

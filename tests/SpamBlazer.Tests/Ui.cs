@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using SpamBlazer.PreProcessor;
+
+namespace SpamBlazer.Tests
+{
+    /// <summary>
+    /// Drives modal windows from inside a test: each window that opens while the action runs is
+    /// handed, in order, to the next step, which reads it and closes it or presses its buttons.
+    /// </summary>
+    public static class Ui
+    {
+        public static void Run(Action action, params Action<Form>[] steps)
+        {
+            Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
+            HashSet<Form> seen = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (!form.Visible || seen.Contains(form)) continue;
+                    seen.Add(form);
+                    if (queue.Count == 0) throw new InvalidOperationException("Unexpected window: " + Describe(form));
+                    Action<Form> step = queue.Dequeue();
+                    form.BeginInvoke(step, form);
+                    return;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            if (queue.Count > 0) throw new InvalidOperationException(queue.Count + " expected window(s) never opened");
+        }
+
+        /// <summary>The text a window shows: a message box's message, or the form's caption.</summary>
+        public static string Describe(Form form)
+        {
+            FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return text != null ? (string)text.GetValue(form) : form.Text;
+        }
+
+        /// <summary>A step that records the window's text and closes it.</summary>
+        public static Action<Form> Close(List<string> seen)
+        {
+            return form => { seen.Add(Describe(form)); form.Close(); };
+        }
+
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Points the user's APPDATA at a new empty folder and creates the user files.</summary>
+        public static string FreshUserFolder()
+        {
+            string appData = Path.Combine(Path.GetTempPath(), "sbtest-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(appData);
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SB_CUtility.m_stStringEnvironment))
+            {
+                key.SetValue(SB_CUtility.m_stStringAppData, appData);
+            }
+            SB_CUtility.vCreateUserFiles();
+            return appData;
+        }
+    }
+}
