@@ -12,10 +12,8 @@ using SymeTia;
 
 using SpamBlazer.Dialog;
 using SpamBlazer.UI;
-using SpamBlazer.DataAccess;
 using SpamBlazer.PreProcessor;
 using SpamBlazer.FeatureSelection;
-using SpamBlazer.ExceptionPipeLine;
 using SpamBlazer.com.softwarekey.secure.XmlLicenseService;
 
 namespace SpamBlazer
@@ -25,21 +23,12 @@ namespace SpamBlazer
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
     [Microsoft.VisualStudio.Tools.Applications.Runtime.StartupObjectAttribute(0)]
     [global::System.Security.Permissions.PermissionSet(global::System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
-    public sealed partial class ThisAddIn : Microsoft.Office.Tools.AddIn, Microsoft.VisualStudio.Tools.Applications.Runtime.IStartup
+    public sealed partial class ThisAddIn
     {
         #region TYPES 
 
         //Application
         //==========
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        private Microsoft.VisualStudio.Tools.Applications.Runtime.IRuntimeServiceProvider RuntimeCallback;
-
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        private Microsoft.VisualStudio.Tools.Applications.Runtime.IHostItemProvider HostItemHost;
-
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        private Microsoft.VisualStudio.Tools.Applications.Runtime.ICachedDataProvider DataHost;
-
         internal global::Microsoft.Office.Interop.Outlook.Application Application;
 
         #endregion
@@ -54,22 +43,6 @@ namespace SpamBlazer
         #endregion
 
         #region MEMBERS
-
-        private Microsoft.Office.Interop.Outlook.Explorers m_pexplorers;
-        private List<SB_CToolBar> m_plistToolBars;
-
-        private Microsoft.Office.Interop.Outlook.NameSpace m_pnameSpace; 
-        private SB_CTester m_psbcGlobalTester;
-
-        /// <summary>
-        /// All six caches are kept sorted at all times, because lookups use BinarySearch.
-        /// </summary>
-        private List<string> m_plistCacheBuddiesGroups;
-        private List<string> m_plistCacheSpecialAddresses;
-        private List<string> m_plistCacheLegitimateIPAddresses;
-        private List<string> m_plistCacheSpamIPAddresses;
-        private List<string> m_plistCacheEnemies;
-        private List<string> m_plistCacheAdversaries;
 
         private LFile m_licenseFile;
         private SoftwareKeyDemo frmDemo = null;
@@ -251,7 +224,7 @@ namespace SpamBlazer
 
             switch (etrainedData)
             {
-                case SB_CGeneralOptions.SB_ETrainedData.Current:
+                case SB_CGeneralOptions.SB_ETrainedData.et_CurrentTrainedData:
 
                     stringTrainedFile =
 
@@ -264,7 +237,7 @@ namespace SpamBlazer
                             SB_CUtility.m_stringCurrentFeatureFile);
                     break;
 
-                case SB_CGeneralOptions.SB_ETrainedData.Previous:
+                case SB_CGeneralOptions.SB_ETrainedData.et_PreviousTrainedData:
 
                     stringTrainedFile =
 
@@ -277,7 +250,7 @@ namespace SpamBlazer
                             SB_CUtility.m_stringPreviousFeatureFile);
                     break;
 
-                case SB_CGeneralOptions.SB_ETrainedData.Original:
+                case SB_CGeneralOptions.SB_ETrainedData.et_OriginalTrainedData:
 
                     stringTrainedFile =
 
@@ -735,7 +708,7 @@ namespace SpamBlazer
         /// Only configures the licence object and hooks its events. The Trigger, StatusChanged and
         /// Error handlers depend on m_licenseFile being assigned here first.
         /// </summary>
-        private void vProcessLicense()
+        private void vProcessLFileLicense()
         {
             m_licenseFile = new LFile();
 
@@ -980,163 +953,6 @@ namespace SpamBlazer
         {
             Startup += new System.EventHandler(ThisAddIn_Startup);
             Shutdown += new System.EventHandler(ThisAddIn_Shutdown);
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCode]
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        public ThisAddIn(
-            Microsoft.VisualStudio.Tools.
-            Applications.Runtime.IRuntimeServiceProvider RuntimeCallback)
-            : 
-            base(
-            (Microsoft.VisualStudio.Tools.
-            Applications.Runtime.IHostItemProvider)
-                RuntimeCallback.GetService(
-                typeof(
-                Microsoft.VisualStudio.Tools.
-                Applications.Runtime.IHostItemProvider)),
-                RuntimeCallback, "AddIn", null, "ThisAddIn")
-        {
-            this.RuntimeCallback = RuntimeCallback;
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCode]
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        public void Initialize()
-        {
-            this.HostItemHost = (Microsoft.VisualStudio.Tools.
-                Applications.Runtime.IHostItemProvider)
-                this.RuntimeCallback.GetService(
-                typeof(
-                Microsoft.VisualStudio.Tools.
-                Applications.Runtime.IHostItemProvider));
-            this.DataHost = (Microsoft.VisualStudio.Tools.
-                Applications.Runtime.ICachedDataProvider)
-                this.RuntimeCallback.GetService(
-                typeof(
-                Microsoft.VisualStudio.Tools.
-                Applications.Runtime.ICachedDataProvider));
-
-            object outerAddInObject;
-            this.HostItemHost.GetHostObject(
-                "Microsoft.Office.Interop.Outlook.Application", 
-                "Application", out outerAddInObject);
-            // Application must be assigned before Globals.ThisAddIn is published and before
-            // startup runs, because the startup code reads Session and Explorers from it.
-            this.Application =
-                ((global::Microsoft.Office.Interop.Outlook.Application)
-                (outerAddInObject));
-            Globals.ThisAddIn = this;
-            global::System.Windows.Forms.Application.EnableVisualStyles();
-            this.InitializeCachedData();
-            this.InitializeControls();
-            this.InitializeComponents();
-            this.InitializeData();
-            this.BeginInitialization();
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCode]
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        public void FinishInitialization()
-        {
-            this.InternalStartup();
-            this.OnStartup();
-        }
-
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        [global::System.Diagnostics.DebuggerNonUserCode]
-        public void InitializeDataBindings()
-        {
-            this.BindToData();
-            this.EndInitialization();
-        }
-
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        [global::System.Diagnostics.DebuggerNonUserCode]
-        public override void OnShutdown()
-        {
-            base.OnShutdown();
-        }
-
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        [global::System.Diagnostics.DebuggerNonUserCode]
-        private void InitializeCachedData()
-        {
-            // Without a data host there is no cached data to restore, so this step is skipped.
-            if ((this.DataHost == null))
-            {
-                return;
-            }
-            if (this.DataHost.IsCacheInitialized)
-            {
-                this.DataHost.FillCachedData(this);
-            }
-        }
-
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        [global::System.Diagnostics.DebuggerNonUserCode]
-        private void InitializeData()
-        {
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCode]
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        private void BindToData()
-        {
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCode]
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        private void StartCaching(string MemberName)
-        {
-            this.DataHost.StartCaching(this, MemberName);
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCode]
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        private void StopCaching(string MemberName)
-        {
-            this.DataHost.StopCaching(this, MemberName);
-        }
-        
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        [global::System.Diagnostics.DebuggerNonUserCode]
-        private bool IsCached(string MemberName)
-        {
-            return this.DataHost.IsCached(this, MemberName);
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCode]
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        private void BeginInitialization()
-        {
-            this.BeginInit();
-        }
-
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        [global::System.Diagnostics.DebuggerNonUserCode]
-        private void EndInitialization()
-        {
-            this.EndInit();
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCode]
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        private void InitializeControls()
-        {
-        }
-
-        [global::System.Diagnostics.DebuggerNonUserCode]
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        private void InitializeComponents()
-        {
-        }
-
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        [global::System.Diagnostics.DebuggerNonUserCode]
-        private bool NeedsFill(string MemberName)
-        {
-            return this.DataHost.NeedsFill(this, MemberName);
         }
 
         #endregion

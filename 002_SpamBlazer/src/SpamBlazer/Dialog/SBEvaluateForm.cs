@@ -26,6 +26,8 @@ namespace SpamBlazer.Dialog
         private Microsoft.Office.Interop.Outlook.MAPIFolder m_pMAPIFolderEvaluate;
         private string m_pstringInvalidEvaluateFolder;
                 
+		private ThisAddIn m_pthisApplication;
+
 		public SBEvaluateForm(ref ThisAddIn rthisApplication)
 		{
 			//

@@ -10,6 +10,8 @@ namespace SpamBlazer.Dialog
     {
         SB_CGeneralOptions m_psbcGeneralOptions;
 
+        private ThisAddIn m_pthisApplication;
+
         public SBOptionsForm(ThisAddIn pthisApplication)
         {
             InitializeComponent();
@@ -116,7 +118,7 @@ namespace SpamBlazer.Dialog
                 // Data binding sets only the checked button's own flag, so the other two are
                 // cleared here. This keeps exactly one trained-data flag true and in step with
                 // SelectedTrainedData.
-                m_psbcGeneralOptions.SelectedTrainedData = SB_CGeneralOptions.SB_ETrainedData.PreviousTrainedData;
+                m_psbcGeneralOptions.SelectedTrainedData = SB_CGeneralOptions.SB_ETrainedData.et_PreviousTrainedData;
 
                 m_psbcGeneralOptions.PreviousTrainedData = true;
                 m_psbcGeneralOptions.CurrentTrainedData = false;
@@ -130,7 +132,7 @@ namespace SpamBlazer.Dialog
 
             if (rb.Checked)
             {
-                m_psbcGeneralOptions.SelectedTrainedData = SB_CGeneralOptions.SB_ETrainedData.CurrentTrainedData;
+                m_psbcGeneralOptions.SelectedTrainedData = SB_CGeneralOptions.SB_ETrainedData.et_CurrentTrainedData;
 
                 m_psbcGeneralOptions.PreviousTrainedData = false;
                 m_psbcGeneralOptions.CurrentTrainedData = true;
@@ -144,7 +146,7 @@ namespace SpamBlazer.Dialog
 
             if (rb.Checked)
             {
-                m_psbcGeneralOptions.SelectedTrainedData = SB_CGeneralOptions.SB_ETrainedData.OriginalTrainedData;
+                m_psbcGeneralOptions.SelectedTrainedData = SB_CGeneralOptions.SB_ETrainedData.et_OriginalTrainedData;
 
                 m_psbcGeneralOptions.PreviousTrainedData = false;
                 m_psbcGeneralOptions.CurrentTrainedData = false;

@@ -8,6 +8,8 @@ namespace SpamBlazer.Dialog
 {
     public partial class SBProcessForm : Form
     {
+        private ThisAddIn m_pthisApplication;
+
         public SBProcessForm(ThisAddIn rthisApplication, ref string rstringEntryIDCollection)
         {
             InitializeComponent();

@@ -57,6 +57,8 @@ namespace SpamBlazer.Dialog
 		private System.Windows.Forms.Label labelDisplayFolder;
 		private System.Windows.Forms.HelpProvider helpProviderTraining;
 		
+		private ThisAddIn m_pthisApplication;
+
 		public SBTrainingForm(ref ThisAddIn rthisApplication)
 		{
 			m_pstringInvalidLegitFolder = "Please select legitimate folder(s)";

@@ -733,7 +733,7 @@ namespace SpamBlazer.UI
 
             // The menu state follows the result of the licence dialog. Any state other than valid
             // disables the filtering commands.
-            if (SB_CLicenseUtility.GetManageValidLicense == SB_CONSTANTS.SB_ELICENSE_STATES.SB_ELS_VALID)
+            if (SB_CLicenseUtility.GetManageValidLicense == SB_EManageValidLicense.emvl_EnableMenuItems)
                 vEnableMenuItems();
             else
                 vDisableMenuItems();

@@ -1,0 +1,167 @@
+using System;
+using System.Windows.Forms;
+
+namespace SpamBlazer.Dialog
+{
+    /// <summary>
+    /// The list editors that the options dialog opens: one list class shown in a grid bound to its
+    /// binding list (new rows start with the class's prompt text, a column header sorts), saved with
+    /// the class's vPersist on OK, while Cancel closes without saving.
+    /// </summary>
+    public partial class SBListForm : Form
+    {
+        protected ThisAddIn m_pthisApplication;
+
+        protected SBListForm()
+        {
+            InitializeComponent();
+        }
+
+        protected SBListForm(ThisAddIn pthisApplication, string stringCaption, string stringDescription)
+        {
+            InitializeComponent();
+
+            m_pthisApplication = pthisApplication;
+            this.Text = stringCaption;
+            labelDescription.Text = stringDescription;
+        }
+
+        /// <summary>
+        /// Reads the list from its user file and returns the binding list to show.
+        /// </summary>
+        protected virtual object pFillList()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Writes the list to its user file and refreshes the add-in's matching cache.
+        /// </summary>
+        protected virtual void vPersistList()
+        {
+        }
+
+        private void SBListForm_Load(object sender, EventArgs e)
+        {
+            listBindingSource.DataSource = pFillList();
+        }
+
+        private void buttonOK_Click(object sender, EventArgs e)
+        {
+            // Validate and EndEdit push the row being edited into the list before it is saved.
+            this.Validate();
+            listBindingSource.EndEdit();
+            vPersistList();
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void buttonCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.labelDescription = new System.Windows.Forms.Label();
+            this.dataGridViewList = new System.Windows.Forms.DataGridView();
+            this.listBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.panelBottom = new System.Windows.Forms.Panel();
+            this.buttonOK = new System.Windows.Forms.Button();
+            this.buttonCancel = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewList)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.listBindingSource)).BeginInit();
+            this.panelBottom.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // labelDescription
+            // 
+            this.labelDescription.Dock = System.Windows.Forms.DockStyle.Top;
+            this.labelDescription.Name = "labelDescription";
+            this.labelDescription.Padding = new System.Windows.Forms.Padding(6);
+            this.labelDescription.Size = new System.Drawing.Size(536, 40);
+            this.labelDescription.TabIndex = 0;
+            // 
+            // dataGridViewList
+            // 
+            this.dataGridViewList.AutoGenerateColumns = true;
+            this.dataGridViewList.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dataGridViewList.DataSource = this.listBindingSource;
+            this.dataGridViewList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridViewList.Name = "dataGridViewList";
+            this.dataGridViewList.TabIndex = 1;
+            // 
+            // panelBottom
+            // 
+            this.panelBottom.Controls.Add(this.buttonOK);
+            this.panelBottom.Controls.Add(this.buttonCancel);
+            this.panelBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelBottom.Name = "panelBottom";
+            this.panelBottom.Size = new System.Drawing.Size(536, 44);
+            this.panelBottom.TabIndex = 2;
+            // 
+            // buttonOK
+            // 
+            this.buttonOK.Location = new System.Drawing.Point(368, 10);
+            this.buttonOK.Name = "buttonOK";
+            this.buttonOK.Size = new System.Drawing.Size(75, 23);
+            this.buttonOK.TabIndex = 0;
+            this.buttonOK.Text = "&OK";
+            this.buttonOK.UseVisualStyleBackColor = true;
+            this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
+            // 
+            // buttonCancel
+            // 
+            this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.buttonCancel.Location = new System.Drawing.Point(449, 10);
+            this.buttonCancel.Name = "buttonCancel";
+            this.buttonCancel.Size = new System.Drawing.Size(75, 23);
+            this.buttonCancel.TabIndex = 1;
+            this.buttonCancel.Text = "&Cancel";
+            this.buttonCancel.UseVisualStyleBackColor = true;
+            this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
+            // 
+            // SBListForm
+            // 
+            this.AcceptButton = this.buttonOK;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.buttonCancel;
+            this.ClientSize = new System.Drawing.Size(536, 320);
+            this.Controls.Add(this.dataGridViewList);
+            this.Controls.Add(this.panelBottom);
+            this.Controls.Add(this.labelDescription);
+            this.MinimizeBox = false;
+            this.Name = "SBListForm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Load += new System.EventHandler(this.SBListForm_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewList)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.listBindingSource)).EndInit();
+            this.panelBottom.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label labelDescription;
+        private System.Windows.Forms.DataGridView dataGridViewList;
+        private System.Windows.Forms.BindingSource listBindingSource;
+        private System.Windows.Forms.Panel panelBottom;
+        private System.Windows.Forms.Button buttonOK;
+        private System.Windows.Forms.Button buttonCancel;
+    }
+}
