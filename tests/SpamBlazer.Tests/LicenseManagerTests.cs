@@ -7,11 +7,6 @@ namespace SpamBlazer.Tests
 {
     public class LicenseManagerTests
     {
-        static void Click(Form form, string button)
-        {
-            Ui.Get<Button>(form, button).PerformClick();
-        }
-
         static void Type(Form form, string box, string text)
         {
             Ui.Get<TextBoxBase>(form, box).Text = text;
@@ -28,17 +23,17 @@ namespace SpamBlazer.Tests
                 main =>
                 {
                     status = Ui.Get<Label>(main, "lblStatusText").Text;
-                    Click(main, "btnActivate");
-                    Click(main, "btnActivateManually");
+                    Ui.Click(main, "btnActivate");
+                    Ui.Click(main, "btnActivateManually");
                     main.Close();
                 },
                 online =>
                 {
                     Type(online, "txtLicenseID", "12345");
                     Type(online, "txtPassword", "secret");
-                    Click(online, "btnActivate");
+                    Ui.Click(online, "btnActivate");
                     Type(online, "txtLicenseID", "");
-                    Click(online, "btnActivate");
+                    Ui.Click(online, "btnActivate");
                     online.Close();
                 },
                 Ui.Close(messages),
@@ -47,10 +42,10 @@ namespace SpamBlazer.Tests
                 {
                     Type(manual, "txtLicenseID", "12345");
                     Type(manual, "txtPassword", "secret");
-                    Click(manual, "btnGenerateRequest");
+                    Ui.Click(manual, "btnGenerateRequest");
                     messages.Add(Ui.Get<TextBox>(manual, "txtActivationRequest").Text);
                     Type(manual, "txtActivationCode", "<ActivationResponse/>");
-                    Click(manual, "btnActivate");
+                    Ui.Click(manual, "btnActivate");
                     manual.Close();
                 },
                 Ui.Close(messages));

@@ -37,6 +37,27 @@ namespace SpamBlazer.Tests
             if (queue.Count > 0) throw new InvalidOperationException(queue.Count + " expected window(s) never opened");
         }
 
+        /// <summary>Runs the action, closing every window that opens meanwhile; returns their texts.</summary>
+        public static List<string> CloseAll(Action action)
+        {
+            List<string> seen = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (!form.Visible) continue;
+                    seen.Add(Describe(form));
+                    form.BeginInvoke((MethodInvoker)form.Close);
+                    return;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
         /// <summary>The text a window shows: a message box's message, or the form's caption.</summary>
         public static string Describe(Form form)
         {
@@ -52,7 +73,23 @@ namespace SpamBlazer.Tests
 
         public static T Get<T>(object owner, string field)
         {
-            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo info = type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (info != null) return (T)info.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, field);
+        }
+
+        /// <summary>Calls a private method, e.g. a click handler, as the form's own event would.</summary>
+        public static object Call(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        public static void Click(Form form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
         }
 
         /// <summary>Points the user's APPDATA at a new empty folder and creates the user files.</summary>

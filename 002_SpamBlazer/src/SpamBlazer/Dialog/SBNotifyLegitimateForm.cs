@@ -157,7 +157,7 @@ namespace SpamBlazer.Dialog
             // 
             // checkBoxGetConfirmation
             // 
-            this.checkBoxGetConfirmation.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.legitimateGeneralOptionsBindingSource, "NotifyLegitimateEmail", true));
+            this.checkBoxGetConfirmation.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.legitimateGeneralOptionsBindingSource, "NotifyLegitimateEmail", true));
             this.checkBoxGetConfirmation.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.checkBoxGetConfirmation.ForeColor = System.Drawing.Color.Red;
             this.helpProviderNotifyLegitimate.SetHelpKeyword(this.checkBoxGetConfirmation, "SBNotifyLegitimateDialog.htm#checkBoxConfirmation");
