@@ -270,6 +270,7 @@ namespace OutlookStandIn
         public void MoveTo(OutlookFolder folder)
         {
             OutlookFolder current = Parent as OutlookFolder;
+            if (current == folder) return;
             if (current != null) current.Contents.Remove(this);
             folder.Contents.Add(this);
             Parent = folder;
