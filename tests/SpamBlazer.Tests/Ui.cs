@@ -87,9 +87,10 @@ namespace SpamBlazer.Tests
             return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
         }
 
+        /// <summary>Raises a button's Click, also for one on a tab page that is not shown.</summary>
         public static void Click(Form form, string button)
         {
-            Get<Button>(form, button).PerformClick();
+            Call(Get<Control>(form, button), "OnClick", EventArgs.Empty);
         }
 
         /// <summary>Points the user's APPDATA at a new empty folder and creates the user files.</summary>
