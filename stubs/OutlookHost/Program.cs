@@ -104,10 +104,10 @@ namespace OutlookHost
             {
                 string command = line.Trim();
                 if (command.Length == 0) continue;
-                s_invoker.Invoke((MethodInvoker)delegate { Run(command); });
+                s_invoker.BeginInvoke((MethodInvoker)delegate { Run(command); });
                 if (command == "quit") return;
             }
-            s_invoker.Invoke((MethodInvoker)delegate { Run("quit"); });
+            s_invoker.BeginInvoke((MethodInvoker)delegate { Run("quit"); });
         }
 
         static void Run(string line)
