@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using OutlookStandIn;
+using Xunit;
+
+namespace SpamBlazer.Tests
+{
+    public class MenuTests
+    {
+        [Fact]
+        public void TheAboutBoxAndTheLicenceManagerOpenFromTheMenuWithoutALicence()
+        {
+            AddIn addIn = AddIn.Start();
+            string product = null, status = null;
+
+            Assert.True(addIn.Button("About SpamBlazer").Reachable);
+            Ui.Run(addIn.Button("About SpamBlazer").Execute, about =>
+            {
+                product = Ui.Get<Label>(about, "labelProductName").Text + " " + Ui.Get<Label>(about, "labelVersion").Text;
+                Ui.Click(about, "okButton");
+            });
+            Ui.Run(addIn.Button("Manage License...").Execute, manager =>
+            {
+                status = Ui.Get<Label>(manager, "lblStatusText").Text;
+                manager.Close();
+            });
+
+            Assert.Equal("SpamBlazer Version 1.0.0.0", product);
+            Assert.StartsWith("Invalid.", status);
+            Assert.False(addIn.Button("Notify Spam").Reachable);
+            Assert.True(addIn.Button("Manage License...").Reachable);
+        }
+
+        [Fact]
+        public void TheDebugProcessingFormClassifiesTheNewMailInAWindow()
+        {
+            AddIn addIn = AddIn.Start();
+            OutlookMailItem spam = addIn.Mail("From: x@prize.example|Subject: win||Free cash for the winner, click now and claim the money offer.");
+            OutlookMailItem legitimate = addIn.Mail("From: y@example.org|Subject: meeting||The project meeting: the team report and the schedule. Thanks.");
+
+            Ui.Call(addIn.Instance, "vHandleNewMailEx_DebugVersion", spam.EntryID + "," + legitimate.EntryID);
+
+            Assert.Equal(new OutlookItem[] { spam }, addIn.Quarantine.Contents);
+            Assert.Equal(new OutlookItem[] { legitimate }, addIn.Inbox.Contents);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Visible);
+        }
+    }
+}
