@@ -133,8 +133,19 @@ namespace SpamBlazer.Tests
             Ui.Run(addIn.Button("Notify Spam").Execute, form => Ui.Click(form, "buttonNo"));
             Assert.Empty(addIn.SentItems.Contents);
 
-            Ui.Run(addIn.Button("Notify Spam").Execute, form => Ui.Click(form, "buttonYes"));
+            // Yes with the check box cleared sends, and turns the confirmation off for spam only.
+            Ui.Run(addIn.Button("Notify Spam").Execute, form =>
+            {
+                Ui.Get<CheckBox>(form, "checkBoxGetConfirmation").Checked = false;
+                Ui.Click(form, "buttonYes");
+            });
             OutlookMailItem report = addIn.SentItems.Mails.Single();
+            SB_CGeneralOptions options = new SB_CGeneralOptions();
+            options.vFill(AddIn.Path(SB_CUtility.m_stStringGeneralOptionsFile));
+            Assert.False(options.NotifySpamEmail);
+            Assert.True(options.NotifyVirusEmail);
+            addIn.Button("Notify Spam").Execute();
+            Assert.Equal(2, addIn.SentItems.Mails.Count());
             Assert.Equal(SB_CUtility.m_stStringSpamEmailAddress, report.To);
             Assert.Equal(SB_CUtility.m_stStringSpamEmailSubject, report.Subject);
             Assert.Equal(new[] { "Cash", "Status" }, report.MailAttachments.List.Select(a => a.DisplayName));

@@ -55,6 +55,7 @@ namespace SpamBlazer.Tests
             Ui.Run(addIn.Button("Options...").Execute, options =>
             {
                 Ui.Get<RadioButton>(options, "radioButtonCurrent").Checked = true;
+                Ui.Get<CheckBox>(options, "checkBoxNotifyFraudulentEmail").Checked = false;
                 Ui.Click(options, "buttonOK");
             });
 
@@ -63,6 +64,8 @@ namespace SpamBlazer.Tests
             Assert.Equal(SB_CGeneralOptions.SB_ETrainedData.et_CurrentTrainedData, saved.SelectedTrainedData);
             Assert.True(saved.CurrentTrainedData);
             Assert.False(saved.OriginalTrainedData);
+            Assert.False(saved.NotifyFraudulentEmail);
+            Assert.True(saved.NotifySpamEmail);
             addIn.Instance.Unload();
             addIn.Load();
             Assert.Equal(new[] { "LOTTERY" }, addIn.Instance.GlobalTesterObject.TesterEncoderValues.EncoderValues.Select(v => v.StringToken));

@@ -48,8 +48,10 @@ namespace SpamBlazer.Dialog
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            // Validate and EndEdit push the row being edited into the list before it is saved.
+            // The grid's and the binding source's EndEdit push the cell and row being edited into
+            // the list before it is saved.
             this.Validate();
+            dataGridViewList.EndEdit();
             listBindingSource.EndEdit();
             vPersistList();
             DialogResult = DialogResult.OK;

@@ -48,6 +48,20 @@ namespace SpamBlazer.Dialog
             Close();
         }
 
+        /// <summary>
+        /// Makes this form the notice for another kind of mail: its texts name that kind and its
+        /// check box is bound to that kind's option.
+        /// </summary>
+        protected void vSetNotification(string stringKind, string stringOption)
+        {
+            checkBoxGetConfirmation.DataBindings.Clear();
+            checkBoxGetConfirmation.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.virusGeneralOptionsBindingSource, stringOption, true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            labelMainText.Text = labelMainText.Text.Replace("virus", stringKind.ToLower());
+            checkBoxGetConfirmation.Text = checkBoxGetConfirmation.Text.Replace("virus", stringKind.ToLower());
+            this.Text = this.Text.Replace("Virus", stringKind);
+            this.Name = "SBNotify" + stringKind + "Form";
+        }
+
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -157,7 +171,7 @@ namespace SpamBlazer.Dialog
             // 
             // checkBoxGetConfirmation
             // 
-            this.checkBoxGetConfirmation.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.virusGeneralOptionsBindingSource, "NotifyVirusEmail", true));
+            this.checkBoxGetConfirmation.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.virusGeneralOptionsBindingSource, "NotifyVirusEmail", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.checkBoxGetConfirmation.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.checkBoxGetConfirmation.ForeColor = System.Drawing.Color.Red;
             this.helpProviderNotifyVirus.SetHelpKeyword(this.checkBoxGetConfirmation, "SBNotifyVirusDialog.htm#checkBoxConfirmation");

@@ -225,7 +225,7 @@ namespace SpamBlazer.Dialog
             // 
             // checkBoxNotifyFraudulentEmail
             // 
-            this.checkBoxNotifyFraudulentEmail.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.sbcGeneralOptionsBindingSource, "NotifyFraudulentEmail", true));
+            this.checkBoxNotifyFraudulentEmail.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.sbcGeneralOptionsBindingSource, "NotifyFraudulentEmail", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.helpProviderOptions.SetHelpKeyword(this.checkBoxNotifyFraudulentEmail, "SBOptionsDialog.htm#checkBoxNotifyFraudulentEmail");
             this.helpProviderOptions.SetHelpNavigator(this.checkBoxNotifyFraudulentEmail, System.Windows.Forms.HelpNavigator.Topic);
             this.checkBoxNotifyFraudulentEmail.Location = new System.Drawing.Point(6, 19);
@@ -237,7 +237,7 @@ namespace SpamBlazer.Dialog
             // 
             // checkBoxNotifyLegitimateEmail
             // 
-            this.checkBoxNotifyLegitimateEmail.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.sbcGeneralOptionsBindingSource, "NotifyLegitimateEmail", true));
+            this.checkBoxNotifyLegitimateEmail.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.sbcGeneralOptionsBindingSource, "NotifyLegitimateEmail", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.helpProviderOptions.SetHelpKeyword(this.checkBoxNotifyLegitimateEmail, "SBOptionsDialog.htm#checkBoxNotifyLegitimateEmail");
             this.helpProviderOptions.SetHelpNavigator(this.checkBoxNotifyLegitimateEmail, System.Windows.Forms.HelpNavigator.Topic);
             this.checkBoxNotifyLegitimateEmail.Location = new System.Drawing.Point(6, 50);
@@ -249,7 +249,7 @@ namespace SpamBlazer.Dialog
             // 
             // checkBoxNotifyVirusEmail
             // 
-            this.checkBoxNotifyVirusEmail.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.sbcGeneralOptionsBindingSource, "NotifyVirusEmail", true));
+            this.checkBoxNotifyVirusEmail.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.sbcGeneralOptionsBindingSource, "NotifyVirusEmail", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.helpProviderOptions.SetHelpKeyword(this.checkBoxNotifyVirusEmail, "SBOptionsDialog.htm#checkBoxNotifyVirusEmail");
             this.helpProviderOptions.SetHelpNavigator(this.checkBoxNotifyVirusEmail, System.Windows.Forms.HelpNavigator.Topic);
             this.checkBoxNotifyVirusEmail.Location = new System.Drawing.Point(6, 118);
@@ -261,7 +261,7 @@ namespace SpamBlazer.Dialog
             // 
             // checkBoxNotifySpamEmail
             // 
-            this.checkBoxNotifySpamEmail.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.sbcGeneralOptionsBindingSource, "NotifySpamEmail", true));
+            this.checkBoxNotifySpamEmail.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.sbcGeneralOptionsBindingSource, "NotifySpamEmail", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.helpProviderOptions.SetHelpKeyword(this.checkBoxNotifySpamEmail, "SBOptionsDialog.htm#checkBoxNotifySpamEmail");
             this.helpProviderOptions.SetHelpNavigator(this.checkBoxNotifySpamEmail, System.Windows.Forms.HelpNavigator.Topic);
             this.checkBoxNotifySpamEmail.Location = new System.Drawing.Point(6, 84);
