@@ -15,13 +15,13 @@ namespace SpamBlazer.Tests
     {
         const string Spammy = "From: Prize <friend@new.example>|To: me@example.com|Subject: Cash||Free cash! Click now, winner, claim the money offer.";
 
+        /// <summary>Adds an address to the list the editor's grid shows, then presses the button.</summary>
         static Action<Form> AddBuddyAnd(string address, string button)
         {
             return editor =>
             {
-                SB_CAcceptBuddy added = (SB_CAcceptBuddy)Ui.Get<BindingSource>(editor, "listBindingSource").AddNew();
-                Assert.Equal("<Enter a buddy email address>", added.Buddy);
-                added.Buddy = address;
+                Assert.NotNull(Ui.Get<DataGridView>(editor, "dataGridViewList").Columns["Buddy"]);
+                Ui.Get<BindingSource>(editor, "listBindingSource").Add(new SB_CAcceptBuddy(address));
                 Ui.Click(editor, button);
             };
         }
@@ -29,7 +29,12 @@ namespace SpamBlazer.Tests
         [Fact]
         public void TheBuddiesEditorSavesOnOkSoTheFilterTrustsTheSenderAndCancelSavesNothing()
         {
-            AddIn addIn = AddIn.Start();
+            AddIn addIn = AddIn.Start(() =>
+            {
+                SB_CAcceptBuddies seeded = new SB_CAcceptBuddies();
+                seeded.Buddies.Add(new SB_CAcceptBuddy("old@example.org"));
+                seeded.vPersist(AddIn.Path(SB_CUtility.m_stStringBuddiesListFile));
+            });
             Action<Form> pressBuddies = options => { Ui.Click(options, "buttonBuddies"); options.Close(); };
 
             Ui.Run(addIn.Button("Options...").Execute, pressBuddies, AddBuddyAnd("nobody@new.example", "buttonCancel"));
@@ -37,7 +42,7 @@ namespace SpamBlazer.Tests
 
             SB_CAcceptBuddies buddies = new SB_CAcceptBuddies();
             buddies.vFill(AddIn.Path(SB_CUtility.m_stStringBuddiesListFile));
-            Assert.Equal(new[] { "friend@new.example" }, buddies.Buddies.Select(b => b.Buddy));
+            Assert.Equal(new[] { "old@example.org", "friend@new.example" }, buddies.Buddies.Select(b => b.Buddy));
             OutlookMailItem mail = addIn.Mail(Spammy);
             addIn.Application.DeliverNewMail(new OutlookItem[] { mail });
             Assert.Same(addIn.Inbox, mail.Parent);

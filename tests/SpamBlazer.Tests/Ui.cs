@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -18,6 +19,7 @@ namespace SpamBlazer.Tests
         {
             Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
             HashSet<Form> seen = new HashSet<Form>();
+            Exception failure = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
@@ -25,15 +27,25 @@ namespace SpamBlazer.Tests
                 {
                     if (!form.Visible || seen.Contains(form)) continue;
                     seen.Add(form);
-                    if (queue.Count == 0) throw new InvalidOperationException("Unexpected window: " + Describe(form));
-                    Action<Form> step = queue.Dequeue();
-                    form.BeginInvoke(step, form);
+                    Action<Form> step = queue.Count > 0 ? queue.Dequeue()
+                        : f => { throw new InvalidOperationException("Unexpected window: " + Describe(f)); };
+                    form.BeginInvoke((MethodInvoker)delegate
+                    {
+                        try { step(form); }
+                        catch (Exception e)
+                        {
+                            // A failed step closes every window, so the test ends instead of waiting.
+                            failure = failure ?? e;
+                            foreach (Form open in new List<Form>(Application.OpenForms.Cast<Form>())) open.Close();
+                        }
+                    });
                     return;
                 }
             };
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (failure != null) throw new InvalidOperationException("A window step failed: " + failure.Message, failure);
             if (queue.Count > 0) throw new InvalidOperationException(queue.Count + " expected window(s) never opened");
         }
 

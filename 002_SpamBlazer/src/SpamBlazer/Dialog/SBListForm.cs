@@ -44,6 +44,8 @@ namespace SpamBlazer.Dialog
         private void SBListForm_Load(object sender, EventArgs e)
         {
             listBindingSource.DataSource = pFillList();
+            // The grid is bound once its list is there, so that its columns come from the list.
+            dataGridViewList.DataSource = listBindingSource;
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
@@ -102,7 +104,6 @@ namespace SpamBlazer.Dialog
             // 
             this.dataGridViewList.AutoGenerateColumns = true;
             this.dataGridViewList.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-            this.dataGridViewList.DataSource = this.listBindingSource;
             this.dataGridViewList.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridViewList.Name = "dataGridViewList";
             this.dataGridViewList.TabIndex = 1;
