@@ -85,7 +85,6 @@ namespace com.softwarekey.Client.Licensing
         protected LicenseError m_lastError = new LicenseError(0);
         readonly List<SystemIdentifierAlgorithm> m_algorithms = new List<SystemIdentifierAlgorithm>();
         readonly List<string> m_currentIdentifiers = new List<string>();
-        readonly List<string> m_licensedIdentifiers = new List<string>();
         readonly List<string> m_timeServers = new List<string>();
         string m_sessionCode = "";
 
@@ -103,9 +102,10 @@ namespace com.softwarekey.Client.Licensing
         public DateTime EffectiveEndDate { get; protected set; }
         public LicenseError LastError { get { return m_lastError; } }
 
+        /// <summary>No licence file is ever loaded, so none of this computer's identifiers match one.</summary>
         public int NumberOfMatchingIdentifiers
         {
-            get { return m_currentIdentifiers.FindAll(m_licensedIdentifiers.Contains).Count; }
+            get { return 0; }
         }
 
         public void AddIdentifierAlgorithm(SystemIdentifierAlgorithm algorithm)

@@ -116,7 +116,6 @@ namespace OutlookStandIn
         public string Caption { get; set; }
         public bool Enabled { get; set; }
         public bool Visible { get; set; }
-        public string Tag { get; set; }
 
         /// <summary>Enabled, with every popup above it enabled: what a user can click.</summary>
         public bool Reachable

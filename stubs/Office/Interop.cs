@@ -25,7 +25,6 @@ namespace Microsoft.Office.Core
         string Caption { get; set; }
         bool Enabled { get; set; }
         bool Visible { get; set; }
-        string Tag { get; set; }
     }
 
     public interface CommandBarButton : CommandBarControl
@@ -146,10 +145,7 @@ namespace Microsoft.Office.Interop.Outlook
         event ExplorersEvents_NewExplorerEventHandler NewExplorer;
     }
 
-    public interface Inspector
-    {
-        object CurrentItem { get; }
-    }
+    public interface Inspector { }
 }
 
 namespace Microsoft.Office.Core

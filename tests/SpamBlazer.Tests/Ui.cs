@@ -17,6 +17,20 @@ namespace SpamBlazer.Tests
     {
         public static void Run(Action action, params Action<Form>[] steps)
         {
+            Drive(action, steps, f => { throw new InvalidOperationException("Unexpected window: " + Describe(f)); });
+        }
+
+        /// <summary>Runs the action, closing every window that opens meanwhile; returns their texts.</summary>
+        public static List<string> CloseAll(Action action)
+        {
+            List<string> seen = new List<string>();
+            Drive(action, new Action<Form>[0], Close(seen));
+            return seen;
+        }
+
+        /// <summary>Hands each window that opens to the next step, or to otherwise once the steps are used up.</summary>
+        static void Drive(Action action, Action<Form>[] steps, Action<Form> otherwise)
+        {
             Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
             HashSet<Form> seen = new HashSet<Form>();
             Exception failure = null;
@@ -27,8 +41,7 @@ namespace SpamBlazer.Tests
                 {
                     if (!form.Visible || seen.Contains(form)) continue;
                     seen.Add(form);
-                    Action<Form> step = queue.Count > 0 ? queue.Dequeue()
-                        : f => { throw new InvalidOperationException("Unexpected window: " + Describe(f)); };
+                    Action<Form> step = queue.Count > 0 ? queue.Dequeue() : otherwise;
                     form.BeginInvoke((MethodInvoker)delegate
                     {
                         try { step(form); }
@@ -47,27 +60,6 @@ namespace SpamBlazer.Tests
             finally { timer.Stop(); timer.Dispose(); }
             if (failure != null) throw new InvalidOperationException("A window step failed: " + failure.Message, failure);
             if (queue.Count > 0) throw new InvalidOperationException(queue.Count + " expected window(s) never opened");
-        }
-
-        /// <summary>Runs the action, closing every window that opens meanwhile; returns their texts.</summary>
-        public static List<string> CloseAll(Action action)
-        {
-            List<string> seen = new List<string>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms)
-                {
-                    if (!form.Visible) continue;
-                    seen.Add(Describe(form));
-                    form.BeginInvoke((MethodInvoker)form.Close);
-                    return;
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return seen;
         }
 
         /// <summary>The text a window shows: a message box's message, or the form's caption.</summary>

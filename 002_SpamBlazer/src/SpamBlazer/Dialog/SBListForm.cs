@@ -12,11 +12,6 @@ namespace SpamBlazer.Dialog
     {
         protected ThisAddIn m_pthisApplication;
 
-        protected SBListForm()
-        {
-            InitializeComponent();
-        }
-
         protected SBListForm(ThisAddIn pthisApplication, string stringCaption, string stringDescription)
         {
             InitializeComponent();

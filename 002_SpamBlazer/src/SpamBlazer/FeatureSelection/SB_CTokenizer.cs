@@ -21,7 +21,6 @@ namespace SpamBlazer.FeatureSelection
             m_psbcEncoder = new SB_CEncoder();
             m_mapSymbolTable = new SortedDictionary<int, SB_CTokenHoldAll>();
             m_listMessages = new List<SB_CMesgAncillary>();
-            m_listFeatures = new List<SB_CTokenHoldAll>();
         }
 
         /// <summary>
@@ -106,15 +105,15 @@ namespace SpamBlazer.FeatureSelection
         /// </summary>
         public void vVectorize()
         {
-            m_listFeatures = new List<SB_CTokenHoldAll>();
+            List<SB_CTokenHoldAll> listFeatures = new List<SB_CTokenHoldAll>();
             foreach (SB_CTokenHoldAll ptoken in m_mapSymbolTable.Values)
             {
                 if (ptoken.InfoGain > 0.0)
-                    m_listFeatures.Add(ptoken);
+                    listFeatures.Add(ptoken);
             }
-            m_listFeatures.Sort((left, right) => right.InfoGain.CompareTo(left.InfoGain));
-            if (m_listFeatures.Count > iConstMaxFeatures)
-                m_listFeatures.RemoveRange(iConstMaxFeatures, m_listFeatures.Count - iConstMaxFeatures);
+            listFeatures.Sort((left, right) => right.InfoGain.CompareTo(left.InfoGain));
+            if (listFeatures.Count > iConstMaxFeatures)
+                listFeatures.RemoveRange(iConstMaxFeatures, listFeatures.Count - iConstMaxFeatures);
 
             string stringTrainedFile = SB_CUtility.stringGetUserFileFullPath(SB_CUtility.m_stringCurrentTrainedFile);
             string stringFeatureFile = SB_CUtility.stringGetUserFileFullPath(SB_CUtility.m_stringCurrentFeatureFile);
@@ -125,19 +124,19 @@ namespace SpamBlazer.FeatureSelection
             // count, then each instance's feature counts followed by its category.
             using (BinaryWriter bw = new BinaryWriter(File.Open(stringTrainedFile, FileMode.Create)))
             {
-                bw.Write(m_listFeatures.Count);
+                bw.Write(listFeatures.Count);
                 bw.Write(m_iNumCategories);
                 bw.Write(m_listMessages.Count);
                 foreach (SB_CMesgAncillary pmessage in m_listMessages)
                 {
-                    foreach (SB_CTokenHoldAll pfeature in m_listFeatures)
+                    foreach (SB_CTokenHoldAll pfeature in listFeatures)
                         bw.Write(iCountInMessage(pfeature, pmessage.iGetMessageId()));
                     bw.Write(pmessage.iGetCategoryId());
                 }
             }
 
             SB_CEncoderValues psbcEncoderValues = new SB_CEncoderValues();
-            foreach (SB_CTokenHoldAll pfeature in m_listFeatures)
+            foreach (SB_CTokenHoldAll pfeature in listFeatures)
                 psbcEncoderValues.EncoderValues.Add(new SB_CEncoderValue(pfeature.TokenName, pfeature.CodeKey, pfeature.InfoGain));
             psbcEncoderValues.vPersist(stringFeatureFile);
         }
@@ -203,7 +202,6 @@ namespace SpamBlazer.FeatureSelection
         private SB_CEncoder m_psbcEncoder;
         private SortedDictionary<int, SB_CTokenHoldAll> m_mapSymbolTable;
         private List<SB_CMesgAncillary> m_listMessages;
-        private List<SB_CTokenHoldAll> m_listFeatures;
 
         private static readonly Regex sm_regexToken = new Regex(@"[\p{L}\p{N}]+");
 

@@ -80,7 +80,6 @@ namespace SpamBlazer.UI
         {
             CommandBarButton pbutton = (CommandBarButton)pcontrols.Add(MsoControlType.msoControlButton, Type.Missing, Type.Missing, Type.Missing, true);
             pbutton.Caption = stringCaption;
-            pbutton.Tag = stringCaption;
             if (iFaceId > 0)
             {
                 pbutton.FaceId = iFaceId;
