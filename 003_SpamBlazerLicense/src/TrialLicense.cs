@@ -14,6 +14,7 @@ namespace SpamBlazerLicense {
    public class TrialLicense : License, IClientLicense {
       String m_licenseFilePath = "";
       String m_trialLicenseFilePath = "";
+      bool m_bLoaded = false;   // set only when the library has loaded a trial file
 
 
       public TrialLicense(String licenseFilePath, String trialLicenseFilePath)
@@ -43,7 +44,8 @@ namespace SpamBlazerLicense {
       }
 
       public bool LoadFile() {
-         if (base.LoadFile(m_trialLicenseFilePath)) {
+         m_bLoaded = base.LoadFile(m_trialLicenseFilePath);
+         if (m_bLoaded) {
             return true;
          }
 
@@ -54,7 +56,8 @@ namespace SpamBlazerLicense {
                aliasesLoaded++;
             }
          }
-         return aliasesLoaded >= SB_CLicenseUtility.GetSpamBlazerAliasesRequired;
+         m_bLoaded = aliasesLoaded >= SB_CLicenseUtility.GetSpamBlazerAliasesRequired;
+         return m_bLoaded;
       }
 
       public bool CreateFreshTrial() {
@@ -92,8 +95,8 @@ namespace SpamBlazerLicense {
       }
 
       public bool IsValid() {
-         // A trial of 15 days started on day 0 runs through day 15.
-         return DateTime.Now.Date <= EffectiveEndDate;
+         // Only a loaded trial counts; a trial of 15 days started on day 0 runs through day 15.
+         return m_bLoaded && DateTime.Now.Date <= EffectiveEndDate;
       }
    }
 }

@@ -29,10 +29,12 @@ namespace SpamBlazer.Tests
 
             OutlookExplorer second = (OutlookExplorer)addIn.Application.Explorers.Add(addIn.Inbox, null);
             Assert.Single(second.Bars.List);
-            // Nothing passes the licence check, so the filtering commands are disabled.
+            // Nothing passes the licence check, so the filtering commands are disabled, also on an
+            // explorer opened after start.
             Assert.False(addIn.Button("Accept Sender").Reachable);
-            Assert.False(addIn.Button("Spam").Reachable);
-            Assert.True(addIn.Button("Manage License...").Reachable);
+            Assert.False(addIn.Button("Spam", second).Reachable);
+            Assert.False(addIn.Button("Accept Sender", second).Reachable);
+            Assert.True(addIn.Button("Manage License...", second).Reachable);
 
             Assert.True(Directory.Exists(SB_CUtility.GetTempDirectory));
             addIn.Instance.Unload();

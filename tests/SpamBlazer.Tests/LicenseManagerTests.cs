@@ -23,6 +23,9 @@ namespace SpamBlazer.Tests
                 main =>
                 {
                     status = Ui.Get<Label>(main, "lblStatusText").Text;
+                    // The refused fresh trial stays invalid when the status is refreshed.
+                    ((SpamBlazerLicense.frmMain)main).RefreshLicenseStatus();
+                    status += " " + Ui.Get<Label>(main, "lblStatusText").Text;
                     Ui.Click(main, "btnActivate");
                     Ui.Click(main, "btnActivateManually");
                     main.Close();
@@ -50,7 +53,7 @@ namespace SpamBlazer.Tests
                 },
                 Ui.Close(messages));
 
-            Assert.Equal("Invalid.  The license file could not be found.", status);
+            Assert.Equal("Invalid.  The license file could not be found. The license is invalid or expired.", status);
             Assert.Equal(SB_EManageValidLicense.emvl_DisableMenuItems, SB_CLicenseUtility.GetManageValidLicense);
             Assert.Equal(SB_EManageLicenseInput.emli_CalledFromMenu, SB_CLicenseUtility.GetManageLicenseInput);
             Assert.StartsWith("Activation Failed.", messages[0]);

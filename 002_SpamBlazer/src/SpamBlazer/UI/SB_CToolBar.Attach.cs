@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Outlook;
+using SpamBlazerLicense.PreProcessor;
 
 namespace SpamBlazer.UI
 {
@@ -29,7 +30,7 @@ namespace SpamBlazer.UI
 
         /// <summary>
         /// Builds the toolbar: its buttons, the main popup with every menu item and the
-        /// registration popup, each control wired to its handler.
+        /// registration popup, each control wired to its handler, enabled as the licence state allows.
         /// </summary>
         private void vAttach()
         {
@@ -73,6 +74,10 @@ namespace SpamBlazer.UI
             m_pmenuDeActivation = pAddButton(pregistration, "Manage License...", 0, OnSpamBlazerManageLicenseClick);
 
             m_bAttached = true;
+            if (SB_CLicenseUtility.GetManageValidLicense == SB_EManageValidLicense.emvl_EnableMenuItems)
+                vEnableMenuItems();
+            else
+                vDisableMenuItems();
         }
 
         private CommandBarButton pAddButton(CommandBarControls pcontrols, string stringCaption, int iFaceId,
