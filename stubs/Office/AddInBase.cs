@@ -5,7 +5,7 @@ using System;
 
 namespace Microsoft.VisualStudio.Tools.Applications.Runtime
 {
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    [AttributeUsage(AttributeTargets.Class)]
     public sealed class StartupObjectAttribute : Attribute
     {
         public StartupObjectAttribute(int index) { }

@@ -221,9 +221,17 @@ namespace OutlookStandIn
                 string property = match.Groups[1].Value, op = match.Groups[2].Value, text = match.Groups[3].Value;
                 result = result.Where(item =>
                 {
-                    object value = item.GetType().GetProperty(property).GetValue(item, null);
-                    int order = value is DateTime ? ((DateTime)value).CompareTo(DateTime.Parse(text, CultureInfo.CurrentCulture))
-                                                  : string.Compare(Convert.ToString(value), text, StringComparison.OrdinalIgnoreCase);
+                    // An item without the property (not a mail item) is left out, as the client does.
+                    System.Reflection.PropertyInfo info = item.GetType().GetProperty(property);
+                    if (info == null) return false;
+                    object value = info.GetValue(item, null);
+                    int order = string.Compare(Convert.ToString(value), text, StringComparison.OrdinalIgnoreCase);
+                    if (value is DateTime)
+                    {
+                        // A bound that is a date alone takes in that whole day.
+                        DateTime bound = DateTime.Parse(text, CultureInfo.CurrentCulture), time = (DateTime)value;
+                        order = (bound == bound.Date ? time.Date : time).CompareTo(bound);
+                    }
                     switch (op)
                     {
                         case ">=": return order >= 0;
@@ -241,7 +249,8 @@ namespace OutlookStandIn
         public void Sort(string Property, object Descending)
         {
             string property = Property.Trim('[', ']');
-            List<OutlookItem> sorted = m_items.OrderBy(i => i.GetType().GetProperty(property).GetValue(i, null)).ToList();
+            // Items without the property sort first.
+            List<OutlookItem> sorted = m_items.OrderBy(i => i.GetType().GetProperty(property)?.GetValue(i, null)).ToList();
             if (Descending is bool && (bool)Descending) sorted.Reverse();
             m_items = sorted;
         }

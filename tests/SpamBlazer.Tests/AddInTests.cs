@@ -72,12 +72,14 @@ namespace SpamBlazer.Tests
             OutlookMailItem classifiedSpam = addIn.Mail(Spammy);
             OutlookMailItem classifiedLegit = addIn.Mail(Legit);
             OutlookMailItem emptyBody = addIn.Mail(Spammy.Substring(0, Spammy.IndexOf("||")) + "||");
+            OutlookMailItem noHeaders = addIn.Mail(Legit);
+            noHeaders.Headers = null;
             OutlookItem notMail = new OutlookItem(addIn.Store) { Subject = "Meeting request" };
             notMail.MoveTo(addIn.Inbox);
 
-            addIn.Application.DeliverNewMail(new OutlookItem[] { buddy, enemy, special, spamRelay, legitRelay, classifiedSpam, classifiedLegit, emptyBody, notMail });
+            addIn.Application.DeliverNewMail(new OutlookItem[] { buddy, enemy, special, spamRelay, legitRelay, classifiedSpam, classifiedLegit, emptyBody, noHeaders, notMail });
 
-            Assert.Equal(new OutlookItem[] { buddy, special, legitRelay, classifiedLegit, emptyBody, notMail }, addIn.Inbox.Contents);
+            Assert.Equal(new OutlookItem[] { buddy, special, legitRelay, classifiedLegit, emptyBody, noHeaders, notMail }, addIn.Inbox.Contents);
             Assert.Equal(new OutlookItem[] { enemy, spamRelay, classifiedSpam }, addIn.Quarantine.Contents);
         }
 

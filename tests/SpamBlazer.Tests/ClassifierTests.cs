@@ -30,12 +30,23 @@ namespace SpamBlazer.Tests
             return tester.iCalTestDistance();
         }
 
+        /// <summary>Sets a date picker and leaves it, which validates it.</summary>
+        static void Pick(Form form, string picker, System.DateTime date)
+        {
+            DateTimePicker control = Ui.Get<DateTimePicker>(form, picker);
+            control.Value = date;
+            Ui.Call(control, "OnValidating", new System.ComponentModel.CancelEventArgs());
+        }
+
         static void Train(AddIn addIn, OutlookFolder legitimate, OutlookFolder spam)
         {
             addIn.Store.PickFolderAnswers.Enqueue(legitimate);
             addIn.Store.PickFolderAnswers.Enqueue(spam);
             Ui.Run(addIn.Button("Execute Training...").Execute, form =>
             {
+                // The samples were received from 7 Dec 2026 on; the ranges end today.
+                Pick(form, "dateTimePickerLegitimateFromDate", new System.DateTime(2026, 12, 7));
+                Pick(form, "dateTimePickerSpamFromDate", new System.DateTime(2026, 12, 7));
                 Ui.Click(form, "buttonLegitimate");
                 Ui.Click(form, "buttonSpam");
                 Ui.Click(form, "buttonStart");
@@ -83,26 +94,26 @@ namespace SpamBlazer.Tests
         }
 
         [Fact]
-        public void EvaluateMovesSpamToQuarantineAndLegitimateMailToTheInbox()
+        public void EvaluateMovesTodaysSpamToQuarantineAndLegitimateMailToTheInboxAndLeavesOlderMail()
         {
             AddIn addIn = AddIn.Start();
             OutlookFolder folder = (OutlookFolder)addIn.Inbox.Root.Folders.Add("Unsorted", null);
-            OutlookMailItem spam = addIn.Mail("From: x@prize.example|Subject: win||Free cash for the winner, click now and claim the money offer.", folder);
+            const string spamText = "From: x@prize.example|Subject: win||Free cash for the winner, click now and claim the money offer.";
+            OutlookMailItem spam = addIn.Mail(spamText, folder);
             OutlookMailItem legitimate = addIn.Mail("From: y@example.org|Subject: meeting||The project meeting: the team report and the schedule. Thanks.", folder);
-            OutlookMailItem inboxMail = addIn.Mail("From: z@example.org|Subject: report||Thanks for the project report; the team meeting is on the schedule.");
+            OutlookMailItem older = addIn.Mail(spamText.Replace("|Subject", "|Date: Tue, 8 Dec 2026 10:00:00 +0000|Subject"), folder);
 
-            foreach (OutlookFolder picked in new[] { folder, addIn.Inbox })
+            // The range is today alone, as the dialog opens.
+            addIn.Store.PickFolderAnswers.Enqueue(folder);
+            Ui.Run(addIn.Button("Evaluate Folder...").Execute, form =>
             {
-                addIn.Store.PickFolderAnswers.Enqueue(picked);
-                Ui.Run(addIn.Button("Evaluate Folder...").Execute, form =>
-                {
-                    Ui.Click(form, "buttonEvaluate");
-                    Ui.Click(form, "buttonStart");
-                });
-            }
+                Ui.Click(form, "buttonEvaluate");
+                Ui.Click(form, "buttonStart");
+            });
 
             Assert.Equal(new OutlookItem[] { spam }, addIn.Quarantine.Contents);
-            Assert.Equal(new OutlookItem[] { inboxMail, legitimate }, addIn.Inbox.Contents);
+            Assert.Equal(new OutlookItem[] { legitimate }, addIn.Inbox.Contents);
+            Assert.Equal(new OutlookItem[] { older }, folder.Contents);
         }
 
         [Fact]

@@ -15,13 +15,16 @@ namespace SpamBlazer.Tests
     {
         const string Spammy = "From: Prize <friend@new.example>|To: me@example.com|Subject: Cash||Free cash! Click now, winner, claim the money offer.";
 
-        /// <summary>Adds an address to the list the editor's grid shows, then presses the button.</summary>
+        /// <summary>Types an address over the grid's prompt row, as a user does, then presses the button.</summary>
         static Action<Form> AddBuddyAnd(string address, string button)
         {
             return editor =>
             {
-                Assert.NotNull(Ui.Get<DataGridView>(editor, "dataGridViewList").Columns["Buddy"]);
-                Ui.Get<BindingSource>(editor, "listBindingSource").Add(new SB_CAcceptBuddy(address));
+                DataGridView grid = Ui.Get<DataGridView>(editor, "dataGridViewList");
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["Buddy"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = address;
+                grid.EndEdit();
                 Ui.Click(editor, button);
             };
         }

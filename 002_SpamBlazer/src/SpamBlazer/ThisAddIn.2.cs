@@ -21,7 +21,6 @@ namespace SpamBlazer
     #region partial class ThisAddIn
 
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [Microsoft.VisualStudio.Tools.Applications.Runtime.StartupObjectAttribute(0)]
     [global::System.Security.Permissions.PermissionSet(global::System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
     public sealed partial class ThisAddIn
     {
@@ -514,10 +513,11 @@ namespace SpamBlazer
                         );
 
                 // Each relay adds its Received header above the existing ones, so the last
-                // occurrence is the oldest hop, the one nearest the sender. With no Received
-                // header the IP lists are not consulted and the message goes on to the classifier.
+                // occurrence is the oldest hop, the one nearest the sender. With no headers or no
+                // Received header the IP lists are not consulted and the message goes on to the
+                // classifier.
                 int iGetLastReceived =
-                            stringHeaders.LastIndexOf("Received: from");
+                            stringHeaders == null ? -1 : stringHeaders.LastIndexOf("Received: from");
 
                 if (iGetLastReceived < 0)
                 {

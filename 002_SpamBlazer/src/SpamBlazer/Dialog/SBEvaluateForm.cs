@@ -115,7 +115,7 @@ namespace SpamBlazer.Dialog
 			string filterString = string.Format("[ReceivedTime] >= '{0}' AND [ReceivedTime] <= '{1}'", 
                 dateTimeEvaluateFrom, dateTimeEvaluateTo);
 			//sort folder items by senders' email addresses
-			folderItems.Restrict(filterString);
+			folderItems = folderItems.Restrict(filterString);
 			folderItems.Sort("[SenderEmailAddress]", false);
 			// show progress of work
 			progressBarEvaluate.Minimum = 1;

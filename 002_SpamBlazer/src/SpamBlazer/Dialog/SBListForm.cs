@@ -1,12 +1,14 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace SpamBlazer.Dialog
 {
     /// <summary>
     /// The list editors that the options dialog opens: one list class shown in a grid bound to its
-    /// binding list (new rows start with the class's prompt text, a column header sorts), saved with
-    /// the class's vPersist on OK, while Cancel closes without saving.
+    /// binding list (a column header sorts), saved with the class's vPersist on OK, while Cancel
+    /// closes without saving. The list keeps one row made by its own AddNew, at the class's prompt
+    /// text, for the user to type over; rows still at their prompt text are left out on OK.
     /// </summary>
     public partial class SBListForm : Form
     {
@@ -39,8 +41,52 @@ namespace SpamBlazer.Dialog
         private void SBListForm_Load(object sender, EventArgs e)
         {
             listBindingSource.DataSource = pFillList();
+            vKeepPromptRow();
             // The grid is bound once its list is there, so that its columns come from the list.
             dataGridViewList.DataSource = listBindingSource;
+        }
+
+        /// <summary>
+        /// Adds a prompt row through the list's own AddNew once no row is left at its prompt text.
+        /// The grid's own new row stays off: Mono's grid adds and cancels that row again as the
+        /// current cell moves, which drops what the user typed.
+        /// </summary>
+        private void vKeepPromptRow()
+        {
+            IBindingList plist = (IBindingList)listBindingSource.List;
+            foreach (object pitem in plist)
+            {
+                if (bIsAtPrompt(pitem))
+                    return;
+            }
+            plist.AddNew();
+            ((ICancelAddNew)plist).EndNew(plist.Count - 1);
+        }
+
+        /// <summary>
+        /// True when every text of the row still holds the prompt text of a new row of its class;
+        /// a ticked box alone does not make an entry.
+        /// </summary>
+        private static bool bIsAtPrompt(object pitem)
+        {
+            object pnewItem = Activator.CreateInstance(pitem.GetType());
+            foreach (PropertyDescriptor pproperty in TypeDescriptor.GetProperties(pitem))
+            {
+                if (pproperty.PropertyType == typeof(string) && !Equals(pproperty.GetValue(pitem), pproperty.GetValue(pnewItem)))
+                    return false;
+            }
+            return true;
+        }
+
+        private void dataGridViewList_Changed(object sender, EventArgs e)
+        {
+            vKeepPromptRow();
+        }
+
+        private void listBindingSource_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemDeleted)
+                vKeepPromptRow();
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
@@ -50,6 +96,14 @@ namespace SpamBlazer.Dialog
             this.Validate();
             dataGridViewList.EndEdit();
             listBindingSource.EndEdit();
+            // Rows removed here get no new prompt row.
+            listBindingSource.RaiseListChangedEvents = false;
+            IBindingList plist = (IBindingList)listBindingSource.List;
+            for (int i = plist.Count - 1; i >= 0; i--)
+            {
+                if (bIsAtPrompt(plist[i]))
+                    plist.RemoveAt(i);
+            }
             vPersistList();
             DialogResult = DialogResult.OK;
             Close();
@@ -84,6 +138,7 @@ namespace SpamBlazer.Dialog
             this.buttonCancel = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.listBindingSource)).BeginInit();
+            this.listBindingSource.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.listBindingSource_ListChanged);
             this.panelBottom.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -97,11 +152,13 @@ namespace SpamBlazer.Dialog
             // 
             // dataGridViewList
             // 
+            this.dataGridViewList.AllowUserToAddRows = false;
             this.dataGridViewList.AutoGenerateColumns = true;
             this.dataGridViewList.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridViewList.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridViewList.Name = "dataGridViewList";
             this.dataGridViewList.TabIndex = 1;
+            this.dataGridViewList.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewList_Changed);
             // 
             // panelBottom
             // 

@@ -142,7 +142,7 @@ namespace SpamBlazer.Dialog
 			String stringFilterSpamFrom = m_pdateTimeSpamFrom.ToShortDateString();
 			String stringFilterSpamTo = m_pdateTimeSpamTo.ToShortDateString();
 			String stringFilterLegitimate = String.Format("[ReceivedTime] >= '{0}' AND [ReceivedTime] <= '{1}'", stringFilterLegitimateFrom, stringFilterLegitimateTo);
-			pOutlookItemsLegitimate.Restrict(stringFilterLegitimate);
+			pOutlookItemsLegitimate = pOutlookItemsLegitimate.Restrict(stringFilterLegitimate);
 			((Outlook._Items)pOutlookItemsLegitimate).Sort("[SenderEmailAddress]", false);
 
 			progressBarTraining.Minimum = 1;
@@ -189,7 +189,7 @@ namespace SpamBlazer.Dialog
 			{
 				Outlook.Items pOutlookItemsSpam = m_pMAPIFolderSpam.Items;
 				String stringFilter = String.Format("[ReceivedTime] >= '{0}' AND [ReceivedTime] <= '{1}'", stringFilterSpamFrom, stringFilterSpamTo);
-				pOutlookItemsSpam.Restrict(stringFilter);
+				pOutlookItemsSpam = pOutlookItemsSpam.Restrict(stringFilter);
 				((Outlook._Items)pOutlookItemsSpam).Sort("[SenderEmailAddress]", false);
 
 				progressBarTraining.Minimum = 1;
