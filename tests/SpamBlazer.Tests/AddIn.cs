@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Microsoft.Win32;
 using OutlookStandIn;
 using SpamBlazer.PreProcessor;
 using SymeTia;
@@ -19,6 +20,7 @@ namespace SpamBlazer.Tests
         public OutlookExplorer Explorer;
         public OutlookFolder Inbox;
         public List<string> StartWindows;
+        public string UserDirectory;
 
         public OutlookNameSpace Store { get { return Application.Store; } }
         public OutlookFolder Quarantine { get { return (OutlookFolder)Inbox.Root.Folders[SB_CUtility.m_stStringSpamBlazerFolder]; } }
@@ -32,16 +34,28 @@ namespace SpamBlazer.Tests
             return addIn;
         }
 
+        /// <summary>
+        /// Points the user's APPDATA at a new empty folder and does the installer's part there: the
+        /// original trained data. With fillEmptyLists the user files are made and the lists written
+        /// readable and empty, so that the start shows no first-run messages.
+        /// </summary>
         public static AddIn Prepare(Action seed = null, bool fillEmptyLists = true)
         {
-            Ui.FreshUserFolder();
+            string appData = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sbtest-" + Guid.NewGuid().ToString("N"));
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SB_CUtility.m_stStringEnvironment))
+            {
+                key.SetValue(SB_CUtility.m_stStringAppData, appData);
+            }
+            string userDirectory = appData + SB_CUtility.m_stStringUserSubDir;
+            Directory.CreateDirectory(userDirectory);
             foreach (string name in new[] { SB_CUtility.m_stringOriginalTrainedFile, SB_CUtility.m_stringOriginalFeatureFile })
             {
                 File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name + SB_CUtility.m_stStringBrasaDexExtension),
-                          SB_CUtility.stringGetUserFileFullPath(name), true);
+                          userDirectory + name + SB_CUtility.m_stStringBrasaDexExtension, true);
             }
             if (fillEmptyLists)
             {
+                SB_CUtility.vCreateUserFiles();
                 new SB_CAcceptBuddies().vPersist(Path(SB_CUtility.m_stStringBuddiesListFile));
                 new SB_CGroupAddresses().vPersist(Path(SB_CUtility.m_stStringGroupAddressesFile));
                 new SB_CRejectEnemies().vPersist(Path(SB_CUtility.m_stStringEnemiesListFile));
@@ -51,7 +65,7 @@ namespace SpamBlazer.Tests
                 new SB_CGeneralOptions().vPersist(Path(SB_CUtility.m_stStringGeneralOptionsFile));
             }
             if (seed != null) seed();
-            AddIn addIn = new AddIn();
+            AddIn addIn = new AddIn { UserDirectory = userDirectory };
             addIn.Inbox = addIn.Store.AddStore("Personal Folders").Folders["Inbox"] as OutlookFolder;
             addIn.Store.AddStore("Archive Store");
             addIn.Explorer = (OutlookExplorer)addIn.Application.Explorers.Add(addIn.Inbox, null);

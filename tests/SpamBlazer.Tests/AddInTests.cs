@@ -22,10 +22,13 @@ namespace SpamBlazer.Tests
             Assert.Contains(addIn.StartWindows, w => w.StartsWith("SB_CAcceptBuddies::vFill could not read"));
             Assert.Contains("SpamBlazer Technologies", addIn.StartWindows.Last());
             foreach (string file in SB_CUtility.m_stStringArrayUserFiles)
-                Assert.True(File.Exists(AddIn.Path(file)), file);
+                Assert.True(File.Exists(addIn.UserDirectory + file + SB_CUtility.m_stStringBrasaDexExtension), file);
             foreach (OutlookFolder store in addIn.Store.Folders)
                 Assert.NotNull(store.Folders[SB_CUtility.m_stStringSpamBlazerFolder]);
             Assert.Equal("SpamBlazerToolBar", addIn.Explorer.Bars.List.Single().Name);
+            OutlookMailItem spam = addIn.Mail(Spammy);
+            addIn.Application.DeliverNewMail(new OutlookItem[] { spam });
+            Assert.Same(addIn.Quarantine, spam.Parent);
 
             OutlookExplorer second = (OutlookExplorer)addIn.Application.Explorers.Add(addIn.Inbox, null);
             Assert.Single(second.Bars.List);

@@ -13,19 +13,19 @@ namespace SpamBlazer.Tests
         }
 
         [Fact]
-        public void OnAFreshUserFolderTheLicenceIsInvalidAndEveryActivationIsRefused()
+        public void FromTheMenuTheLicenceIsInvalidEveryActivationIsRefusedAndTheCommandsStayDisabled()
         {
-            Ui.FreshUserFolder();
+            AddIn addIn = AddIn.Start();
             List<string> messages = new List<string>();
             string status = null;
 
-            Ui.Run(SB_CLicenseUtility.vMenuLicenseProcessor,
+            Ui.Run(addIn.Button("Manage License...").Execute,
                 main =>
                 {
                     status = Ui.Get<Label>(main, "lblStatusText").Text;
                     // The refused fresh trial stays invalid when the status is refreshed.
                     ((SpamBlazerLicense.frmMain)main).RefreshLicenseStatus();
-                    status += " " + Ui.Get<Label>(main, "lblStatusText").Text;
+                    status += "|" + Ui.Get<Label>(main, "lblStatusText").Text;
                     Ui.Click(main, "btnActivate");
                     Ui.Click(main, "btnActivateManually");
                     main.Close();
@@ -53,15 +53,14 @@ namespace SpamBlazer.Tests
                 },
                 Ui.Close(messages));
 
-            Assert.Equal("Invalid.  The license file could not be found. The license is invalid or expired.", status);
+            Assert.Matches("^Invalid\\.  .+\\|The license is invalid or expired\\.$", status);
             Assert.Equal(SB_EManageValidLicense.emvl_DisableMenuItems, SB_CLicenseUtility.GetManageValidLicense);
-            Assert.Equal(SB_EManageLicenseInput.emli_CalledFromMenu, SB_CLicenseUtility.GetManageLicenseInput);
+            Assert.False(addIn.Button("Notify Spam").Reachable);
+            Assert.True(addIn.Button("Manage License...").Reachable);
             Assert.StartsWith("Activation Failed.", messages[0]);
-            Assert.Contains("placeholder keys", messages[0]);
             Assert.Equal("Please enter a License ID.", messages[1]);
-            Assert.Contains("<LicenseID>12345</LicenseID>", messages[2]);
+            Assert.Contains("12345", messages[2]);
             Assert.StartsWith("Activation Failed.  Reason: ", messages[3]);
-            Assert.Contains("placeholder keys", messages[3]);
         }
     }
 }

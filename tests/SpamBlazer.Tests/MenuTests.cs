@@ -9,10 +9,10 @@ namespace SpamBlazer.Tests
     public class MenuTests
     {
         [Fact]
-        public void TheAboutBoxAndTheLicenceManagerOpenFromTheMenuWithoutALicence()
+        public void TheAboutBoxOpensFromTheMenuWithoutALicence()
         {
             AddIn addIn = AddIn.Start();
-            string product = null, status = null;
+            string product = null;
 
             Assert.True(addIn.Button("About SpamBlazer").Reachable);
             Ui.Run(addIn.Button("About SpamBlazer").Execute, about =>
@@ -20,16 +20,8 @@ namespace SpamBlazer.Tests
                 product = Ui.Get<Label>(about, "labelProductName").Text + " " + Ui.Get<Label>(about, "labelVersion").Text;
                 Ui.Click(about, "okButton");
             });
-            Ui.Run(addIn.Button("Manage License...").Execute, manager =>
-            {
-                status = Ui.Get<Label>(manager, "lblStatusText").Text;
-                manager.Close();
-            });
 
             Assert.Equal("SpamBlazer Version 1.0.0.0", product);
-            Assert.StartsWith("Invalid.", status);
-            Assert.False(addIn.Button("Notify Spam").Reachable);
-            Assert.True(addIn.Button("Manage License...").Reachable);
         }
 
         [Fact]

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Microsoft.Win32;
-using SpamBlazer.PreProcessor;
 
 namespace SpamBlazer.Tests
 {
@@ -95,19 +92,6 @@ namespace SpamBlazer.Tests
         public static void Click(Form form, string button)
         {
             Call(Get<Control>(form, button), "OnClick", EventArgs.Empty);
-        }
-
-        /// <summary>Points the user's APPDATA at a new empty folder and creates the user files.</summary>
-        public static string FreshUserFolder()
-        {
-            string appData = Path.Combine(Path.GetTempPath(), "sbtest-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(appData);
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SB_CUtility.m_stStringEnvironment))
-            {
-                key.SetValue(SB_CUtility.m_stStringAppData, appData);
-            }
-            SB_CUtility.vCreateUserFiles();
-            return appData;
         }
     }
 }
