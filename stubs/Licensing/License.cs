@@ -87,14 +87,14 @@ namespace com.softwarekey.Client.Licensing
         readonly List<string> m_currentIdentifiers = new List<string>();
         readonly List<string> m_timeServers = new List<string>();
         string m_sessionCode = "";
+        readonly int m_productId;
 
         public License(string serverKey, string clientKey, bool verifySignature, bool encrypted,
                        int productId, string encryptionKeyId, string productOption)
         {
-            ProductID = productId;
+            m_productId = productId;
         }
 
-        public int ProductID { get; private set; }
         public string ProductVersion { get; set; }
         public string InstallationName { get; set; }
         public int LicenseID { get; protected set; }
@@ -166,7 +166,7 @@ namespace com.softwarekey.Client.Licensing
         {
             LicenseID = licenseId;
             m_sessionCode = Guid.NewGuid().ToString("N");
-            return "<ActivationRequest><ProductID>" + ProductID + "</ProductID><LicenseID>" + licenseId +
+            return "<ActivationRequest><ProductID>" + m_productId + "</ProductID><LicenseID>" + licenseId +
                    "</LicenseID><SessionCode>" + m_sessionCode + "</SessionCode></ActivationRequest>";
         }
 

@@ -20,25 +20,10 @@ namespace OutlookStandIn
             return bar;
         }
 
-        public CommandBar this[object Index]
-        {
-            get
-            {
-                OutlookCommandBar bar = Index is int ? List[(int)Index - 1] : List.FirstOrDefault(b => b.Name == (string)Index);
-                if (bar == null) throw new ArgumentException("No command bar is named " + Index);
-                return bar;
-            }
-        }
-
         /// <summary>Every control on every bar, depth first.</summary>
         public IEnumerable<OutlookCommandBarControl> AllControls()
         {
             return List.SelectMany(b => b.ControlList.AllControls());
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return List.ToList().GetEnumerator();
         }
     }
 
@@ -109,18 +94,16 @@ namespace OutlookStandIn
         {
             Caption = "";
             Enabled = true;
-            Visible = true;
         }
 
         public OutlookCommandBarPopup ParentPopup { get; set; }
         public string Caption { get; set; }
         public bool Enabled { get; set; }
-        public bool Visible { get; set; }
 
         /// <summary>Enabled, with every popup above it enabled: what a user can click.</summary>
         public bool Reachable
         {
-            get { return Enabled && Visible && (ParentPopup == null || ParentPopup.Reachable); }
+            get { return Enabled && (ParentPopup == null || ParentPopup.Reachable); }
         }
     }
 

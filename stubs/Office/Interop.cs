@@ -11,20 +11,18 @@ namespace Microsoft.Office.Core
     public interface _IMsoOleAccDispObj : _IMsoDispObj, IAccessible { }
 
     public enum MsoControlType { msoControlButton = 1, msoControlPopup = 10 }
-    public enum MsoBarPosition { msoBarLeft = 0, msoBarTop = 1, msoBarRight = 2, msoBarBottom = 3, msoBarFloating = 4 }
-    public enum MsoButtonStyle { msoButtonIcon = 1, msoButtonCaption = 2, msoButtonIconAndCaption = 3 }
+    public enum MsoBarPosition { msoBarTop = 1 }
+    public enum MsoButtonStyle { msoButtonIconAndCaption = 3 }
 
-    public interface CommandBars : IEnumerable
+    public interface CommandBars
     {
         CommandBar Add(object Name, object Position, object MenuBar, object Temporary);
-        CommandBar this[object Index] { get; }
     }
 
     public interface CommandBarControl : _IMsoOleAccDispObj
     {
         string Caption { get; set; }
         bool Enabled { get; set; }
-        bool Visible { get; set; }
     }
 
     public interface CommandBarButton : CommandBarControl
@@ -38,10 +36,10 @@ namespace Microsoft.Office.Core
 
 namespace Microsoft.Office.Interop.Outlook
 {
-    public enum OlDefaultFolders { olFolderDeletedItems = 3, olFolderOutbox = 4, olFolderSentMail = 5, olFolderInbox = 6, olFolderDrafts = 16 }
+    public enum OlDefaultFolders { olFolderSentMail = 5, olFolderInbox = 6, olFolderDrafts = 16 }
     public enum OlItemType { olMailItem = 0 }
-    public enum OlSaveAsType { olTXT = 0, olMSG = 3 }
-    public enum OlImportance { olImportanceLow = 0, olImportanceNormal = 1, olImportanceHigh = 2 }
+    public enum OlSaveAsType { olMSG = 3 }
+    public enum OlImportance { olImportanceHigh = 2 }
 
     public interface Application
     {
@@ -62,7 +60,6 @@ namespace Microsoft.Office.Interop.Outlook
 
     public interface Folders : IEnumerable
     {
-        int Count { get; }
         MAPIFolder this[object Index] { get; }
         MAPIFolder Add(string Name, object Type);
     }
@@ -81,25 +78,21 @@ namespace Microsoft.Office.Interop.Outlook
         object GetProperty(string SchemaName);
     }
 
-    public interface Attachment
-    {
-        string DisplayName { get; }
-        string FileName { get; }
-    }
+    public interface Attachment { }
 
     public interface MailItem
     {
         Attachments Attachments { get; }
-        string BCC { get; set; }
+        string BCC { get; }
         string Body { get; set; }
-        string Categories { get; set; }
-        string CC { get; set; }
+        string Categories { get; }
+        string CC { get; }
         string ConversationTopic { get; }
         DateTime CreationTime { get; }
         string EntryID { get; }
-        DateTime ExpiryTime { get; set; }
-        OlFlagStatus FlagStatus { get; set; }
-        OlImportance Importance { get; set; }
+        DateTime ExpiryTime { get; }
+        OlFlagStatus FlagStatus { get; }
+        OlImportance Importance { set; }
         DateTime LastModificationTime { get; }
         int OutlookInternalVersion { get; }
         string OutlookVersion { get; }
@@ -112,7 +105,7 @@ namespace Microsoft.Office.Interop.Outlook
         string SenderEmailType { get; }
         string SenderName { get; }
         DateTime SentOn { get; }
-        string SentOnBehalfOfName { get; set; }
+        string SentOnBehalfOfName { get; }
         int Size { get; }
         string Subject { get; set; }
         string To { get; set; }
@@ -125,22 +118,20 @@ namespace Microsoft.Office.Interop.Outlook
     public interface Selection : IEnumerable
     {
         int Count { get; }
-        object this[object Index] { get; }
     }
 
     public interface Explorer
     {
         Application Application { get; }
         Selection Selection { get; }
-        MAPIFolder CurrentFolder { get; set; }
+        MAPIFolder CurrentFolder { get; }
         Microsoft.Office.Core.CommandBars CommandBars { get; }
         event ExplorerEvents_10_ActivateEventHandler Activate;
         event ExplorerEvents_10_CloseEventHandler Close;
     }
 
-    public interface Explorers : IEnumerable
+    public interface Explorers
     {
-        int Count { get; }
         Explorer Add(object Folder, object DisplayMode);
         event ExplorersEvents_NewExplorerEventHandler NewExplorer;
     }

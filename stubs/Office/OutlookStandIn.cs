@@ -19,7 +19,7 @@ namespace OutlookStandIn
     {
         public OutlookApplication()
         {
-            Store = new OutlookNameSpace(this);
+            Store = new OutlookNameSpace();
             Windows = new OutlookExplorers(this);
         }
 
@@ -58,14 +58,12 @@ namespace OutlookStandIn
         readonly OutlookFolders m_stores;
         int m_nextId;
 
-        public OutlookNameSpace(OutlookApplication application)
+        public OutlookNameSpace()
         {
-            Application = application;
             m_stores = new OutlookFolders(this);
             PickFolderAnswers = new Queue<MAPIFolder>();
         }
 
-        public OutlookApplication Application { get; private set; }
         public Folders Folders { get { return m_stores; } }
 
         /// <summary>The folders the folder picker will answer, one per call; empty means the user cancelled.</summary>
@@ -191,11 +189,6 @@ namespace OutlookStandIn
         {
             return new[] { this }.Concat(Folders.Cast<OutlookFolder>().SelectMany(f => f.SelfAndDescendants()));
         }
-
-        public IEnumerable<OutlookMailItem> Mails
-        {
-            get { return Contents.OfType<OutlookMailItem>(); }
-        }
     }
 
     /// <summary>A snapshot of a folder's items; Restrict gives a filtered one and Sort orders it in place.</summary>
@@ -295,7 +288,6 @@ namespace OutlookStandIn
             Body = To = CC = BCC = Categories = SenderEmailAddress = SenderName = Headers = "";
             CreationTime = LastModificationTime = ReceivedTime = SentOn = DateTime.Now;
             ExpiryTime = new DateTime(4501, 1, 1);
-            Importance = OlImportance.olImportanceNormal;
             MailAttachments = new OutlookAttachments();
         }
 
@@ -333,15 +325,15 @@ namespace OutlookStandIn
         public string Headers { get; set; }
         public OutlookAttachments MailAttachments { get; private set; }
         public Attachments Attachments { get { return MailAttachments; } }
-        public string BCC { get; set; }
+        public string BCC { get; private set; }
         public string Body { get; set; }
-        public string Categories { get; set; }
-        public string CC { get; set; }
+        public string Categories { get; private set; }
+        public string CC { get; private set; }
         public string ConversationTopic { get { return Subject; } }
         public DateTime CreationTime { get; private set; }
-        public DateTime ExpiryTime { get; set; }
-        public OlFlagStatus FlagStatus { get; set; }
-        public OlImportance Importance { get; set; }
+        public DateTime ExpiryTime { get; private set; }
+        public OlFlagStatus FlagStatus { get; private set; }
+        public OlImportance Importance { private get; set; }
         public DateTime LastModificationTime { get; private set; }
         public int OutlookInternalVersion { get { return 140000; } }
         public string OutlookVersion { get { return "14.0"; } }
@@ -353,10 +345,9 @@ namespace OutlookStandIn
         public string SenderEmailType { get { return "SMTP"; } }
         public string SenderName { get; set; }
         public DateTime SentOn { get; set; }
-        public string SentOnBehalfOfName { get; set; }
+        public string SentOnBehalfOfName { get; private set; }
         public int Size { get { return Encoding.UTF8.GetByteCount(ToText()); } }
         public string To { get; set; }
-        public bool Sent { get; private set; }
 
         public object GetProperty(string SchemaName)
         {
@@ -379,7 +370,6 @@ namespace OutlookStandIn
         /// <summary>No mail leaves the machine: a sent mail lands in Sent Items.</summary>
         public void Send()
         {
-            Sent = true;
             SentOn = DateTime.Now;
             MoveTo((OutlookFolder)Store.GetDefaultFolder(OlDefaultFolders.olFolderSentMail));
         }
@@ -401,7 +391,6 @@ namespace OutlookStandIn
     public class OutlookAttachment : Attachment
     {
         public string DisplayName { get; set; }
-        public string FileName { get; set; }
         public byte[] Content { get; set; }
     }
 
@@ -415,7 +404,6 @@ namespace OutlookStandIn
             string path = (string)Source;
             OutlookAttachment attachment = new OutlookAttachment
             {
-                FileName = System.IO.Path.GetFileName(path),
                 DisplayName = DisplayName as string ?? System.IO.Path.GetFileName(path),
                 Content = File.ReadAllBytes(path)
             };
@@ -434,7 +422,6 @@ namespace OutlookStandIn
     {
         public List<object> List = new List<object>();
         public int Count { get { return List.Count; } }
-        public object this[object Index] { get { return List[(int)Index - 1]; } }
 
         public IEnumerator GetEnumerator()
         {
@@ -485,7 +472,6 @@ namespace OutlookStandIn
         }
 
         public OutlookExplorer Active { get { return List.LastOrDefault(); } }
-        public int Count { get { return List.Count; } }
         public event ExplorersEvents_NewExplorerEventHandler NewExplorer;
 
         /// <summary>Opens a new explorer window on the folder, raising NewExplorer.</summary>
@@ -495,11 +481,6 @@ namespace OutlookStandIn
             List.Add(explorer);
             if (NewExplorer != null) NewExplorer(explorer);
             return explorer;
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return List.ToList().GetEnumerator();
         }
     }
 }

@@ -146,13 +146,13 @@ namespace SpamBlazer.Tests
                 Ui.Get<CheckBox>(form, "checkBoxGetConfirmation").Checked = false;
                 Ui.Click(form, "buttonYes");
             });
-            OutlookMailItem report = addIn.SentItems.Mails.Single();
+            OutlookMailItem report = (OutlookMailItem)addIn.SentItems.Contents.Single();
             SB_CGeneralOptions options = new SB_CGeneralOptions();
             options.vFill(AddIn.Path(SB_CUtility.m_stStringGeneralOptionsFile));
             Assert.False(options.NotifySpamEmail);
             Assert.True(options.NotifyVirusEmail);
             addIn.Button("Notify Spam").Execute();
-            Assert.Equal(2, addIn.SentItems.Mails.Count());
+            Assert.Equal(2, addIn.SentItems.Contents.Count);
             Assert.Equal(SB_CUtility.m_stStringSpamEmailAddress, report.To);
             Assert.Equal(SB_CUtility.m_stStringSpamEmailSubject, report.Subject);
             Assert.Equal(new[] { "Cash", "Status" }, report.MailAttachments.List.Select(a => a.DisplayName));

@@ -48,7 +48,6 @@ namespace SpamBlazer.FeatureSelection
                 }
                 ptoken.vAdd2TotalCounter();
                 ptoken.vAdd2CategoryCounter(pmessage.iGetMessageId(), iCategory);
-                pmessage.vAdd2TotalToken();
             }
         }
 
@@ -66,14 +65,7 @@ namespace SpamBlazer.FeatureSelection
                     listRare.Add(ptoken.CodeKey);
             }
             foreach (int iCode in listRare)
-            {
-                foreach (KeyValuePair<int, int> occurrence in m_mapSymbolTable[iCode].rGetMapOccurrence())
-                {
-                    SB_CMesgAncillary pmessage = m_listMessages.Find(m => m.iGetMessageId() == occurrence.Key);
-                    pmessage.vReduceTotalToken(occurrence.Value);
-                }
                 m_mapSymbolTable.Remove(iCode);
-            }
 
             int iNumMessages = m_listMessages.Count;
             int[] piMessagesPerCategory = new int[m_iNumCategories];
