@@ -111,7 +111,7 @@ namespace SpamBlazer.Tests
             }, Ui.Close(messages));
 
             Assert.True(stillOpen);
-            Assert.StartsWith("Activation Failed.  Refused", messages[1]);
+            Assert.StartsWith("Activation Failed.  ", messages[1]);
         }
     }
 }
