@@ -173,7 +173,8 @@ namespace SpamBlazer.PreProcessor
             // process environment.
             using (RegistryKey rkeyVolatileEnvironmentAppData = Registry.CurrentUser.OpenSubKey(m_stStringEnvironment))
             {
-                appDataBrasaDex = rkeyVolatileEnvironmentAppData.GetValue(m_stStringAppData).ToString();
+                // A missing key or value gives null, and the C: fallback below is taken.
+                appDataBrasaDex = rkeyVolatileEnvironmentAppData == null ? null : rkeyVolatileEnvironmentAppData.GetValue(m_stStringAppData) as string;
             }
 
             string stRegKeyAppDataFullPath;
