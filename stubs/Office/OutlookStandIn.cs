@@ -91,7 +91,8 @@ namespace OutlookStandIn
             string name = FolderType == OlDefaultFolders.olFolderInbox ? "Inbox"
                         : FolderType == OlDefaultFolders.olFolderSentMail ? "Sent Items"
                         : FolderType == OlDefaultFolders.olFolderDrafts ? "Drafts" : "Deleted Items";
-            return m_stores[1].Folders[name] ?? m_stores[1].Folders.Add(name, null);
+            OutlookFolders folders = (OutlookFolders)m_stores[1].Folders;
+            return folders.Named(name) ?? folders.Add(name, null);
         }
 
         public object GetItemFromID(string EntryIDItem, object EntryIDStore)
@@ -134,19 +135,24 @@ namespace OutlookStandIn
 
         public int Count { get { return m_folders.Count; } }
 
-        /// <summary>By 1-based position or by name; an unknown name gives null.</summary>
+        /// <summary>By 1-based position or by name; as in the client, an unknown name throws.</summary>
         public MAPIFolder this[object Index]
         {
             get
             {
                 if (Index is int) return m_folders[(int)Index - 1];
-                return m_folders.FirstOrDefault(f => f.Name == (string)Index);
+                return Named((string)Index) ?? throw new System.Runtime.InteropServices.COMException("The folder " + Index + " could not be found.");
             }
+        }
+
+        public OutlookFolder Named(string name)
+        {
+            return m_folders.FirstOrDefault(f => f.Name == name);
         }
 
         public MAPIFolder Add(string Name, object Type)
         {
-            if (this[Name] != null) throw new InvalidOperationException("A folder named " + Name + " already exists.");
+            if (Named(Name) != null) throw new InvalidOperationException("A folder named " + Name + " already exists.");
             OutlookFolder folder = new OutlookFolder(Name, m_parent);
             m_folders.Add(folder);
             return folder;
@@ -172,7 +178,7 @@ namespace OutlookStandIn
         public object Parent { get; private set; }
         public Folders Folders { get; private set; }
         public List<OutlookItem> Contents { get; private set; }
-        public Items Items { get { return new OutlookItems(Contents); } }
+        public Items Items { get { return new OutlookItems(() => Contents); } }
         public string StoreID { get { return Root.Name; } }
 
         public OutlookFolder Root
@@ -191,22 +197,25 @@ namespace OutlookStandIn
         }
     }
 
-    /// <summary>A snapshot of a folder's items; Restrict gives a filtered one and Sort orders it in place.</summary>
+    /// <summary>
+    /// A folder's items, live as the client's: an item moved out of the folder leaves the collection,
+    /// also one given by Restrict; Sort orders it in place.
+    /// </summary>
     public class OutlookItems : Items
     {
         static readonly Regex m_clause = new Regex(@"\[(\w+)\]\s*(>=|<=|<>|=|>|<)\s*'([^']*)'");
-        List<OutlookItem> m_items;
+        Func<IEnumerable<OutlookItem>> m_items;
 
-        public OutlookItems(IEnumerable<OutlookItem> items)
+        public OutlookItems(Func<IEnumerable<OutlookItem>> items)
         {
-            m_items = items.ToList();
+            m_items = items;
         }
 
-        public int Count { get { return m_items.Count; } }
+        public int Count { get { return m_items().Count(); } }
 
         public Items Restrict(string Filter)
         {
-            IEnumerable<OutlookItem> result = m_items;
+            IEnumerable<OutlookItem> result = this.Cast<OutlookItem>();
             foreach (string clause in Regex.Split(Filter, @"\s+AND\s+", RegexOptions.IgnoreCase))
             {
                 Match match = m_clause.Match(clause);
@@ -219,12 +228,8 @@ namespace OutlookStandIn
                     if (info == null) return false;
                     object value = info.GetValue(item, null);
                     int order = string.Compare(Convert.ToString(value), text, StringComparison.OrdinalIgnoreCase);
-                    if (value is DateTime)
-                    {
-                        // A bound that is a date alone takes in that whole day.
-                        DateTime bound = DateTime.Parse(text, CultureInfo.CurrentCulture), time = (DateTime)value;
-                        order = (bound == bound.Date ? time.Date : time).CompareTo(bound);
-                    }
+                    // A bound that is a date alone is midnight at the start of that day.
+                    if (value is DateTime) order = ((DateTime)value).CompareTo(DateTime.Parse(text, CultureInfo.CurrentCulture));
                     switch (op)
                     {
                         case ">=": return order >= 0;
@@ -236,21 +241,26 @@ namespace OutlookStandIn
                     }
                 });
             }
-            return new OutlookItems(result);
+            return new OutlookItems(() => result);
         }
 
         public void Sort(string Property, object Descending)
         {
             string property = Property.Trim('[', ']');
             // Items without the property sort first.
-            List<OutlookItem> sorted = m_items.OrderBy(i => i.GetType().GetProperty(property)?.GetValue(i, null)).ToList();
-            if (Descending is bool && (bool)Descending) sorted.Reverse();
-            m_items = sorted;
+            Func<IEnumerable<OutlookItem>> items = m_items;
+            m_items = () =>
+            {
+                List<OutlookItem> sorted = items().OrderBy(i => i.GetType().GetProperty(property)?.GetValue(i, null)).ToList();
+                if (Descending is bool && (bool)Descending) sorted.Reverse();
+                return sorted;
+            };
         }
 
+        /// <summary>Walks by position, as the client does, so moving an item out shifts the rest up.</summary>
         public IEnumerator GetEnumerator()
         {
-            return m_items.ToList().GetEnumerator();
+            for (int i = 0; i < Count; i++) yield return m_items().ElementAt(i);
         }
     }
 
@@ -351,7 +361,9 @@ namespace OutlookStandIn
 
         public object GetProperty(string SchemaName)
         {
-            if (SchemaName != TransportHeadersProperty) throw new ArgumentException("The property " + SchemaName + " is unknown.");
+            // As in the client, a mail without transport headers (made here, not received) has no such property.
+            if (SchemaName != TransportHeadersProperty || string.IsNullOrEmpty(Headers))
+                throw new System.Runtime.InteropServices.COMException("The property " + SchemaName + " is unknown or cannot be found.");
             return Headers;
         }
 

@@ -87,7 +87,7 @@ namespace OutlookHost
             foreach (string directory in Directory.GetDirectories(mailbox).OrderBy(d => d))
             {
                 string name = Path.GetFileName(directory);
-                OutlookFolder folder = name == "new" ? null : (OutlookFolder)(root.Folders[name] ?? root.Folders.Add(name, null));
+                OutlookFolder folder = name == "new" ? null : (((OutlookFolders)root.Folders).Named(name) ?? (OutlookFolder)root.Folders.Add(name, null));
                 foreach (string file in Directory.GetFiles(directory).OrderBy(f => f))
                 {
                     OutlookMailItem mail = OutlookMailItem.Parse(s_application.Store, File.ReadAllText(file));

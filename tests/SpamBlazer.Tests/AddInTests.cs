@@ -87,6 +87,32 @@ namespace SpamBlazer.Tests
         }
 
         [Fact]
+        public void WithTheQuarantineFolderGoneNewMailRejectDebugProcessingAndEvaluationSaySoAndMoveNothing()
+        {
+            AddIn addIn = AddIn.Start();
+            OutlookMailItem spam = addIn.Mail(Spammy);
+            addIn.Quarantine.Name = "Renamed by the user";
+            List<string> messages = new List<string>();
+
+            messages.AddRange(Ui.CloseAll(() => addIn.Application.DeliverNewMail(new OutlookItem[] { spam })));
+            addIn.Select(spam);
+            messages.AddRange(Ui.CloseAll(addIn.Button("Reject Sender").Execute));
+            Form processing = null;
+            Ui.Run(() => Ui.Call(addIn.Instance, "vHandleNewMailEx_DebugVersion", spam.EntryID), form => processing = form, Ui.Close(messages));
+            processing.Close();
+            addIn.Store.PickFolderAnswers.Enqueue(addIn.Inbox);
+            Ui.Run(addIn.Button("Evaluate Folder...").Execute, form =>
+            {
+                Ui.Click(form, "buttonEvaluate");
+                Ui.Click(form, "buttonStart");
+                form.Close();
+            }, Ui.Close(messages));
+
+            Assert.Equal(4, messages.Count(m => m == "SpamBlazer does not exist, cant move selected email message(s)"));
+            Assert.Same(addIn.Inbox, spam.Parent);
+        }
+
+        [Fact]
         public void AcceptAndRejectAddTheSenderOnceAndMoveTheMail()
         {
             AddIn addIn = AddIn.Start();
@@ -135,6 +161,7 @@ namespace SpamBlazer.Tests
             AddIn addIn = AddIn.Start();
             OutlookMailItem one = addIn.Mail(Spammy.Replace("|Subject", "|Received: from relay (relay [198.51.100.20])|Subject"));
             OutlookMailItem two = addIn.Mail(Legit);
+            two.Headers = ""; // made here, so it has no transport headers
             addIn.Select(one, two);
 
             Ui.Run(addIn.Button("Notify Spam").Execute, form => Ui.Click(form, "buttonNo"));

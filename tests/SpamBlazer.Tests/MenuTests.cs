@@ -36,6 +36,12 @@ namespace SpamBlazer.Tests
             Assert.Equal(new OutlookItem[] { spam }, addIn.Quarantine.Contents);
             Assert.Equal(new OutlookItem[] { legitimate }, addIn.Inbox.Contents);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Visible);
+
+            // Shown modally, it works once shown and closes itself.
+            OutlookMailItem more = addIn.Mail("From: z@prize.example|Subject: win||Free cash for the winner, click now and claim the money offer.");
+            string id = more.EntryID;
+            Ui.Run(() => new SpamBlazer.Dialog.SBProcessForm(addIn.Instance, ref id).ShowDialog());
+            Assert.Same(addIn.Quarantine, more.Parent);
         }
     }
 }

@@ -507,10 +507,18 @@ namespace SpamBlazer
                 Microsoft.Office.Interop.Outlook.PropertyAccessor propaccessor =
                     rmailitem.PropertyAccessor;
 
-                string stringHeaders = (string)
-                    propaccessor.GetProperty(
-                        cstringHEADERS
-                        );
+                // A mail without transport headers has no such property, and GetProperty throws.
+                string stringHeaders = null;
+                try
+                {
+                    stringHeaders = (string)
+                        propaccessor.GetProperty(
+                            cstringHEADERS
+                            );
+                }
+                catch (System.Runtime.InteropServices.COMException)
+                {
+                }
 
                 // Each relay adds its Received header above the existing ones, so the last
                 // occurrence is the oldest hop, the one nearest the sender. With no headers or no
@@ -613,8 +621,16 @@ namespace SpamBlazer
             Microsoft.Office.Interop.Outlook.MAPIFolder mapiFolderPrimary =
                 mapiFolderInbox.Parent as Microsoft.Office.Interop.Outlook.MAPIFolder;
 
-            Microsoft.Office.Interop.Outlook.MAPIFolder mapiFolderSpamBlazer =
-                mapiFolderPrimary.Folders[SB_CUtility.m_stStringSpamBlazerFolder];
+            // The folder collection throws for a name it does not hold; that counts as missing.
+            Microsoft.Office.Interop.Outlook.MAPIFolder mapiFolderSpamBlazer = null;
+            try
+            {
+                mapiFolderSpamBlazer =
+                    mapiFolderPrimary.Folders[SB_CUtility.m_stStringSpamBlazerFolder];
+            }
+            catch (System.Runtime.InteropServices.COMException)
+            {
+            }
 
             // If the folder is missing, no item in the batch is processed, including those that
             // would only be routed by the lists.

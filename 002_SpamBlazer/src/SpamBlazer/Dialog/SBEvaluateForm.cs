@@ -99,7 +99,10 @@ namespace SpamBlazer.Dialog
             // The SpamBlazer folder is looked up as a sibling of the default Inbox, under the
             // Inbox's parent.
             Microsoft.Office.Interop.Outlook.MAPIFolder rootFolder = inboxFolder.Parent as Microsoft.Office.Interop.Outlook.MAPIFolder;
-            Microsoft.Office.Interop.Outlook.MAPIFolder spamBlazerFolder = rootFolder.Folders[SpamBlazer.PreProcessor.SB_CUtility.m_stStringSpamBlazerFolder];
+            // The folder collection throws for a name it does not hold; that counts as missing.
+            Microsoft.Office.Interop.Outlook.MAPIFolder spamBlazerFolder = null;
+            try { spamBlazerFolder = rootFolder.Folders[SpamBlazer.PreProcessor.SB_CUtility.m_stStringSpamBlazerFolder]; }
+            catch (System.Runtime.InteropServices.COMException) { }
             if (spamBlazerFolder == null)
             {
                 System.Windows.Forms.MessageBox.Show("SpamBlazer does not exist, cant move selected email message(s)", SpamBlazer.PreProcessor.SB_CUtility.m_stStringSpamBlazerCaption);
@@ -109,10 +112,11 @@ namespace SpamBlazer.Dialog
             Microsoft.Office.Interop.Outlook.Items folderItems = m_pMAPIFolderEvaluate.Items;
 			// build restriction filter string
             string dateTimeEvaluateFrom = m_pdateTimeEvaluateFrom.ToShortDateString();
-            string dateTimeEvaluateTo = m_pdateTimeEvaluateTo.ToShortDateString();
-			// Both bounds carry only the short date in the current culture's format; the time of
-			// day is dropped.
-			string filterString = string.Format("[ReceivedTime] >= '{0}' AND [ReceivedTime] <= '{1}'", 
+            string dateTimeEvaluateTo = m_pdateTimeEvaluateTo.Date.AddDays(1).ToShortDateString();
+			// Both bounds carry only the short date in the current culture's format, which is
+			// midnight at the start of that day; the range ends before the day after the To date,
+			// so the whole To day is taken in.
+			string filterString = string.Format("[ReceivedTime] >= '{0}' AND [ReceivedTime] < '{1}'", 
                 dateTimeEvaluateFrom, dateTimeEvaluateTo);
 			//sort folder items by senders' email addresses
 			folderItems = folderItems.Restrict(filterString);
@@ -133,7 +137,9 @@ namespace SpamBlazer.Dialog
             int storeBodyLimit;
             string storeBody;
 			int categoryTest;
-            foreach(object item in folderItems)
+            // The items are copied first: moving one out of the live collection would shift the
+            // rest, and the next one would be skipped.
+            foreach(object item in folderItems.Cast<object>().ToList())
 			{
                 Microsoft.Office.Interop.Outlook.MailItem testItem = item as Microsoft.Office.Interop.Outlook.MailItem;
                 // The bar steps before the type check, so items that are not mail items still

@@ -26,12 +26,12 @@ namespace SpamBlazer.Dialog
         }
 
         /// <summary>
-        /// Hides the base method so that processing runs to completion first and the modal loop
-        /// starts only afterwards.
+        /// Hides the base method so that processing starts once the dialog is shown, with its
+        /// progress visible, and the Close at the end of processing ends the modal loop.
         /// </summary>
         new public DialogResult ShowDialog()
         {
-            vProcessNewMessages();
+            Shown += delegate { vProcessNewMessages(); };
             DialogResult drReturnValue = base.ShowDialog();
 
             return drReturnValue;
@@ -66,7 +66,10 @@ namespace SpamBlazer.Dialog
             // holding the account folder and SpamBlazer folders
             Outlook.MAPIFolder defaultInboxFolder = outlookNameSpace.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderInbox);
             Outlook.MAPIFolder pmapiFolderAccount = defaultInboxFolder.Parent as Outlook.MAPIFolder;
-            Outlook.MAPIFolder spamBlazerFolder = pmapiFolderAccount.Folders[SB_CUtility.m_stStringSpamBlazerFolder];
+            // The folder collection throws for a name it does not hold; that counts as missing.
+            Outlook.MAPIFolder spamBlazerFolder = null;
+            try { spamBlazerFolder = pmapiFolderAccount.Folders[SB_CUtility.m_stStringSpamBlazerFolder]; }
+            catch (System.Runtime.InteropServices.COMException) { }
 
             // Returning here skips the loop and the Close at the end, so the form stays open.
             if (null == spamBlazerFolder)

@@ -138,10 +138,12 @@ namespace SpamBlazer.Dialog
 
 			Outlook.Items pOutlookItemsLegitimate = m_pMAPIFolderLegitimate.Items;
 			String stringFilterLegitimateFrom = m_pdateTimeLegitFrom.ToShortDateString();
-			String stringFilterLegitimateTo = m_pdateTimeLegitTo.ToShortDateString();
+			// A short date is midnight at the start of that day, so each range ends before the day
+			// after its To date, which takes in the whole To day.
+			String stringFilterLegitimateTo = m_pdateTimeLegitTo.Date.AddDays(1).ToShortDateString();
 			String stringFilterSpamFrom = m_pdateTimeSpamFrom.ToShortDateString();
-			String stringFilterSpamTo = m_pdateTimeSpamTo.ToShortDateString();
-			String stringFilterLegitimate = String.Format("[ReceivedTime] >= '{0}' AND [ReceivedTime] <= '{1}'", stringFilterLegitimateFrom, stringFilterLegitimateTo);
+			String stringFilterSpamTo = m_pdateTimeSpamTo.Date.AddDays(1).ToShortDateString();
+			String stringFilterLegitimate = String.Format("[ReceivedTime] >= '{0}' AND [ReceivedTime] < '{1}'", stringFilterLegitimateFrom, stringFilterLegitimateTo);
 			pOutlookItemsLegitimate = pOutlookItemsLegitimate.Restrict(stringFilterLegitimate);
 			((Outlook._Items)pOutlookItemsLegitimate).Sort("[SenderEmailAddress]", false);
 
@@ -188,7 +190,7 @@ namespace SpamBlazer.Dialog
 
 			{
 				Outlook.Items pOutlookItemsSpam = m_pMAPIFolderSpam.Items;
-				String stringFilter = String.Format("[ReceivedTime] >= '{0}' AND [ReceivedTime] <= '{1}'", stringFilterSpamFrom, stringFilterSpamTo);
+				String stringFilter = String.Format("[ReceivedTime] >= '{0}' AND [ReceivedTime] < '{1}'", stringFilterSpamFrom, stringFilterSpamTo);
 				pOutlookItemsSpam = pOutlookItemsSpam.Restrict(stringFilter);
 				((Outlook._Items)pOutlookItemsSpam).Sort("[SenderEmailAddress]", false);
 

@@ -30,8 +30,9 @@ namespace SpamBlazer.PreProcessor
             }
             else
             {
-                // The code is the string's hash code, and later lookups return the cached value.
-                dwCode = rstring.GetHashCode();
+                // Each new string takes the next number, so no two strings share a code; later
+                // lookups return the cached value.
+                dwCode = ++sm_iTokenIdGenerator;
                 m_mapCodeTable[rstring] = dwCode;
             }
 

@@ -174,9 +174,11 @@ namespace SpamBlazer.UI
 
             PropertyAccessor pAccessor = rmailItem.PropertyAccessor;
 
-            // For mail with no transport headers, such as locally created items, this property may
-            // be missing and GetProperty can throw.
-            string stringInternetHeader = (string)pAccessor.GetProperty(stringInternetHeaders);
+            // For mail with no transport headers, such as locally created items, this property is
+            // missing and GetProperty throws; the block is then left empty.
+            string stringInternetHeader = null;
+            try { stringInternetHeader = (string)pAccessor.GetProperty(stringInternetHeaders); }
+            catch (System.Runtime.InteropServices.COMException) { }
 
             rstringBuilder.AppendFormat("{0} \n", stringInternetHeader);
 
@@ -477,7 +479,10 @@ namespace SpamBlazer.UI
             // the same store.
             MAPIFolder mapiParent = mapiFolderInbox.Parent as MAPIFolder;
 
-            MAPIFolder mapiFolderSpamBlazer = mapiParent.Folders[SB_CUtility.m_stStringSpamBlazerFolder];
+            // The folder collection throws for a name it does not hold; that counts as missing.
+            MAPIFolder mapiFolderSpamBlazer = null;
+            try { mapiFolderSpamBlazer = mapiParent.Folders[SB_CUtility.m_stStringSpamBlazerFolder]; }
+            catch (System.Runtime.InteropServices.COMException) { }
 
             if (mapiFolderSpamBlazer == null)
             {
@@ -694,9 +699,8 @@ namespace SpamBlazer.UI
         }
         private void OnSpamBlazerExamineHelpClick(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            // A relative file name, so the help file is resolved against the process's current
-            // directory.
-            Help.ShowHelp(null, "SpamBlazerHTMLHelp.chm", HelpNavigator.TableOfContents);
+            // The help file is looked for beside the add-in, not in the host's current directory.
+            Help.ShowHelp(null, System.IO.Path.Combine(System.IO.Path.GetDirectoryName(GetType().Assembly.Location), "SpamBlazerHTMLHelp.chm"), HelpNavigator.TableOfContents);
         }
         private void OnSpamBlazerExamineLogReportClick(CommandBarButton Ctrl, ref bool CancelDefault)
         {
