@@ -699,8 +699,9 @@ namespace SpamBlazer.UI
         }
         private void OnSpamBlazerExamineHelpClick(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            // The help file is looked for beside the add-in, not in the host's current directory.
-            Help.ShowHelp(null, System.IO.Path.Combine(System.IO.Path.GetDirectoryName(GetType().Assembly.Location), "SpamBlazerHTMLHelp.chm"), HelpNavigator.TableOfContents);
+            // The help file is looked for beside the add-in (where it was installed, not its shadow
+            // copy), not in the host's current directory.
+            Help.ShowHelp(null, System.IO.Path.Combine(System.IO.Path.GetDirectoryName(new Uri(GetType().Assembly.CodeBase).LocalPath), "SpamBlazerHTMLHelp.chm"), HelpNavigator.TableOfContents);
         }
         private void OnSpamBlazerExamineLogReportClick(CommandBarButton Ctrl, ref bool CancelDefault)
         {
