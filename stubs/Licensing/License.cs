@@ -1,5 +1,5 @@
 // STAND-IN for the licensing client library (namespace com.softwarekey.Client.Licensing) that
-// 003_SpamBlazerLicense calls. Written from its callers only. The product's keys stand in the
+// SpamBlazerLicense calls. Written from its callers only. The product's keys stand in the
 // source as placeholders, so no licence or trial file can be signed or verified here: every load,
 // save, activation, refresh, deactivation and session code is refused with a LicenseError whose
 // text the dialogs show. Nothing passes the licence check.

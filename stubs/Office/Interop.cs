@@ -1,5 +1,5 @@
 // STAND-IN: the interop types of the mail client's object model and of Office's command bars that
-// the add-in uses and that its own interop copies (002_SpamBlazer/src/Microsoft) do not hold.
+// the add-in uses and that its own interop copies (SpamBlazer/src/Microsoft) do not hold.
 // Members are only those the add-in calls. The in-memory classes in OutlookStandIn.cs implement them.
 using System;
 using System.Collections;
