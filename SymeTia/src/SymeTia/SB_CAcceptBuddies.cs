@@ -71,7 +71,6 @@ namespace SymeTia
 		public SB_CAcceptBuddies()
 		{
 			m_bindingListBuddies = new SB_CGBindingList<SB_CAcceptBuddy>();
-			m_dateTimeCreation = new DateTime();
 			m_dateTimeCreation = DateTime.Now;
 			m_xmlSerializerAcceptBuddies = new XmlSerializer(typeof(SB_CAcceptBuddies));
 		}
@@ -114,10 +113,9 @@ namespace SymeTia
 					{
 						using (StreamReader streamReader = new StreamReader(cryptoStream))
 						{
-							SB_CAcceptBuddies buddiesFromIncomingFile = new SB_CAcceptBuddies();
 							// A null result from `as` leads to an exception on the next line,
 							// which is caught.
-							buddiesFromIncomingFile = m_xmlSerializerAcceptBuddies.Deserialize(streamReader) as SB_CAcceptBuddies;
+							SB_CAcceptBuddies buddiesFromIncomingFile = m_xmlSerializerAcceptBuddies.Deserialize(streamReader) as SB_CAcceptBuddies;
 							m_dateTimeCreation = buddiesFromIncomingFile.m_dateTimeCreation;
 							m_bindingListBuddies = buddiesFromIncomingFile.m_bindingListBuddies;
 						}

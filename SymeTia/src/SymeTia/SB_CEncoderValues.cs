@@ -67,7 +67,6 @@ namespace SymeTia
         public SB_CEncoderValues()
         {
             m_bindingListEncoderValues = new BindingList<SB_CEncoderValue>();
-            m_dateTimeCreation = new DateTime();
             m_dateTimeCreation = DateTime.Now;
             // The serializer is a private field without a public property, so it is never written
             // into the XML.
@@ -92,17 +91,16 @@ namespace SymeTia
         /// </summary>
         public void vFill(string pstringFileName)
         {
-            SB_CEncoderValues xXxEncoderValuesxXx;
+            SB_CEncoderValues encoderValuesFromFile;
             try
             {
                 // A missing file throws, so it is reported like a parse error rather than being
                 // created here.
                 using (StreamReader streamReaderEncoderValues = new StreamReader(pstringFileName))
                 {
-                    xXxEncoderValuesxXx = new SB_CEncoderValues();
-                    xXxEncoderValuesxXx = m_xmlSerializerEncoderValues.Deserialize(streamReaderEncoderValues) as SB_CEncoderValues;
-                    m_dateTimeCreation = xXxEncoderValuesxXx.m_dateTimeCreation;
-                    m_bindingListEncoderValues = xXxEncoderValuesxXx.m_bindingListEncoderValues;
+                    encoderValuesFromFile = m_xmlSerializerEncoderValues.Deserialize(streamReaderEncoderValues) as SB_CEncoderValues;
+                    m_dateTimeCreation = encoderValuesFromFile.m_dateTimeCreation;
+                    m_bindingListEncoderValues = encoderValuesFromFile.m_bindingListEncoderValues;
                 }
             }
             catch (Exception e)

@@ -39,7 +39,6 @@ namespace SymeTia
 			m_bPreviousTrainedData = false;
 			m_etSelectedTrainedData = SB_ETrainedData.et_OriginalTrainedData;
 
-			m_dateTimeCreation = new DateTime();
 			m_dateTimeCreation = System.DateTime.Now;
 			m_xmlSerializerGeneralOptions = new XmlSerializer(typeof(SB_CGeneralOptions));
 		}
@@ -123,8 +122,7 @@ namespace SymeTia
 					{
 						using (StreamReader sr = new StreamReader(csds))
 						{
-							SB_CGeneralOptions tmp = new SB_CGeneralOptions();
-							tmp = m_xmlSerializerGeneralOptions.Deserialize(sr) as SB_CGeneralOptions;
+							SB_CGeneralOptions tmp = m_xmlSerializerGeneralOptions.Deserialize(sr) as SB_CGeneralOptions;
 
 							// Every saved field must be copied here; a new property left out of
 							// this list is saved but ignored on load.

@@ -18,7 +18,6 @@ namespace SymeTia
 		public SB_CGroupAddresses()
 		{
 			m_bindingListGroupAddresses = new SB_CGBindingList<SB_CGroupAddress>();
-			m_dateTimeCreation = new DateTime();
 			m_dateTimeCreation = System.DateTime.Now;
 			m_xmlSerializerGroupAddresses = new XmlSerializer(typeof(SB_CGroupAddresses));
 		}
@@ -60,9 +59,8 @@ namespace SymeTia
 					{
 						using (StreamReader sr = new StreamReader(csds))
 						{
-							SB_CGroupAddresses tmp = new SB_CGroupAddresses();
 							// Only the date and the list are taken from the deserialized copy.
-							tmp = m_xmlSerializerGroupAddresses.Deserialize(sr) as SB_CGroupAddresses;
+							SB_CGroupAddresses tmp = m_xmlSerializerGroupAddresses.Deserialize(sr) as SB_CGroupAddresses;
 
 							m_dateTimeCreation = tmp.m_dateTimeCreation;
 							m_bindingListGroupAddresses = tmp.m_bindingListGroupAddresses;

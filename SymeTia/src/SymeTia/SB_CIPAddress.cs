@@ -51,7 +51,6 @@ namespace SymeTia
         public SB_CIPAddresses()
         {
             m_bindingListIPAddresses = new SB_CGBindingList<SB_CIPAddress>();
-            m_dateTimeCreation = new DateTime();
             m_dateTimeCreation = DateTime.Now;
             m_xmlSerializerIPAddresses = new XmlSerializer(typeof(SB_CIPAddresses));
         }
@@ -94,10 +93,9 @@ namespace SymeTia
 
                         using (StreamReader streamReader = new StreamReader(cryptoStream))
                         {
-                            SB_CIPAddresses xXxIPAddressesxXx = new SB_CIPAddresses();
-                            xXxIPAddressesxXx = m_xmlSerializerIPAddresses.Deserialize(streamReader) as SB_CIPAddresses;
-                            m_dateTimeCreation = xXxIPAddressesxXx.m_dateTimeCreation;
-                            m_bindingListIPAddresses = xXxIPAddressesxXx.m_bindingListIPAddresses;
+                            SB_CIPAddresses ipAddressesFromFile = m_xmlSerializerIPAddresses.Deserialize(streamReader) as SB_CIPAddresses;
+                            m_dateTimeCreation = ipAddressesFromFile.m_dateTimeCreation;
+                            m_bindingListIPAddresses = ipAddressesFromFile.m_bindingListIPAddresses;
 
                         }//---end using sr
 

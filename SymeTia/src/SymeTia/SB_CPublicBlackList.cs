@@ -66,7 +66,6 @@ namespace SymeTia
         public SB_CPublicBlackLists()
         {
             m_bindingListPublicBlackLists = new SB_CGBindingList<SB_CPublicBlackList>();
-            m_dateTimeCreation = new DateTime();
             m_dateTimeCreation = DateTime.Now;
             m_xmlSerializerPublicBlackLists = new XmlSerializer(typeof(SB_CPublicBlackLists));
         }
@@ -109,10 +108,9 @@ namespace SymeTia
                         {
                             // Only the date and list are copied from the deserialized instance, so
                             // the file's list fully replaces the one in memory.
-                            SB_CPublicBlackLists xXxPublicBlackListsxXx = new SB_CPublicBlackLists();
-                            xXxPublicBlackListsxXx = m_xmlSerializerPublicBlackLists.Deserialize(streamReader) as SB_CPublicBlackLists;
-                            m_dateTimeCreation = xXxPublicBlackListsxXx.m_dateTimeCreation;
-                            m_bindingListPublicBlackLists = xXxPublicBlackListsxXx.m_bindingListPublicBlackLists;
+                            SB_CPublicBlackLists publicBlackListsFromFile = m_xmlSerializerPublicBlackLists.Deserialize(streamReader) as SB_CPublicBlackLists;
+                            m_dateTimeCreation = publicBlackListsFromFile.m_dateTimeCreation;
+                            m_bindingListPublicBlackLists = publicBlackListsFromFile.m_bindingListPublicBlackLists;
 
                         }//---end using sr
 

@@ -18,7 +18,6 @@ namespace SymeTia
 		public SB_CRejectEnemies()
 		{
 			m_bindingListEnemies = new SB_CGBindingList<SB_CRejectEnemy>();
-			m_dateTimeCreation = new DateTime();
 			m_dateTimeCreation = System.DateTime.Now;
 			// Built once per instance and reused by vFill and vPersist for this type.
 			m_xmlSerializerRejectEnemies = new XmlSerializer(typeof(SB_CRejectEnemies));
@@ -62,10 +61,9 @@ namespace SymeTia
 					{
 						using (StreamReader sr = new StreamReader(csds))
 						{
-							SB_CRejectEnemies tmp = new SB_CRejectEnemies();
 							// Fields are copied from the deserialized instance because this object
 							// cannot replace itself.
-							tmp = m_xmlSerializerRejectEnemies.Deserialize(sr) as SB_CRejectEnemies;
+							SB_CRejectEnemies tmp = m_xmlSerializerRejectEnemies.Deserialize(sr) as SB_CRejectEnemies;
 
 							m_dateTimeCreation = tmp.m_dateTimeCreation;
 							m_bindingListEnemies = tmp.m_bindingListEnemies;

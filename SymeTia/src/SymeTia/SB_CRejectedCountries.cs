@@ -30,7 +30,6 @@ namespace SymeTia
 		{
 			m_bindingListRejectedCountries = new SB_CGBindingList<SB_CRejectedCountry>();
 			// This value is overwritten on the next line; the field ends up holding DateTime.Now.
-			m_dateTimeCreation = new DateTime();
 			m_dateTimeCreation = DateTime.Now;
 			// The serializer is built for this whole class, not for the list alone. Files written
 			// by vPersist therefore have this class as their root element, and vFill only accepts
@@ -98,12 +97,10 @@ namespace SymeTia
 					{
 						using (StreamReader streamReader = new StreamReader(cryptoStream))
 						{
-							// This instance is replaced at once by the result of Deserialize.
-							SB_CRejectedCountries rejectedCountriesFromFile = new SB_CRejectedCountries();
 							// `as` gives null when the root object is not of this type. The next
 							// line then throws NullReferenceException, which the catch reports
 							// like any other read failure.
-							rejectedCountriesFromFile = m_xmlSerializerRejectedCountries.Deserialize(streamReader) as SB_CRejectedCountries;
+							SB_CRejectedCountries rejectedCountriesFromFile = m_xmlSerializerRejectedCountries.Deserialize(streamReader) as SB_CRejectedCountries;
 							// The fields are copied one by one because `this` cannot be replaced
 							// by the deserialized object. The list reference is taken over as it
 							// is, so the loaded list becomes this object's list.

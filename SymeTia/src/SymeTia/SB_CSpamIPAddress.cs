@@ -51,7 +51,6 @@ namespace SymeTia
         public SB_CSpamIPAddresses()
         {
             m_bindingListSpamIPAddresses = new SB_CGBindingList<SB_CSpamIPAddress>();
-            m_dateTimeCreation = new DateTime();
             m_dateTimeCreation = DateTime.Now;
             m_xmlSerializerSpamIPAddresses = new XmlSerializer(typeof(SB_CSpamIPAddresses));
         }
@@ -95,10 +94,9 @@ namespace SymeTia
                             // Deserialization builds a separate instance, and only its date and
                             // list are copied into this one. The file's contents therefore
                             // replace, rather than merge with, the current list.
-                            SB_CSpamIPAddresses xXxSpamIPAddressesxXx = new SB_CSpamIPAddresses();
-                            xXxSpamIPAddressesxXx = m_xmlSerializerSpamIPAddresses.Deserialize(streamReader) as SB_CSpamIPAddresses;
-                            m_dateTimeCreation = xXxSpamIPAddressesxXx.m_dateTimeCreation;
-                            m_bindingListSpamIPAddresses = xXxSpamIPAddressesxXx.m_bindingListSpamIPAddresses;
+                            SB_CSpamIPAddresses spamIPAddressesFromFile = m_xmlSerializerSpamIPAddresses.Deserialize(streamReader) as SB_CSpamIPAddresses;
+                            m_dateTimeCreation = spamIPAddressesFromFile.m_dateTimeCreation;
+                            m_bindingListSpamIPAddresses = spamIPAddressesFromFile.m_bindingListSpamIPAddresses;
 
                         }//---end using sr
 

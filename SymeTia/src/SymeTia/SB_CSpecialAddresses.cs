@@ -18,7 +18,6 @@ namespace SymeTia
 		public SB_CSpecialAddresses()
 		{
 			m_bindingListSpecialAddresses = new SB_CGBindingList<SB_CSpecialAddress>();
-			m_dateTimeCreation = new DateTime();
 			m_dateTimeCreation = System.DateTime.Now;
 			m_xmlSerializerSpecialAddresses = new XmlSerializer(typeof(SB_CSpecialAddresses));
 		}
@@ -60,10 +59,9 @@ namespace SymeTia
 					{
 						using (StreamReader sr = new StreamReader(csds))
 						{
-							SB_CSpecialAddresses tmp = new SB_CSpecialAddresses();
 							// The temporary instance is replaced at once; only its fields are
 							// copied into this object.
-							tmp = m_xmlSerializerSpecialAddresses.Deserialize(sr) as SB_CSpecialAddresses;
+							SB_CSpecialAddresses tmp = m_xmlSerializerSpecialAddresses.Deserialize(sr) as SB_CSpecialAddresses;
 
 							m_dateTimeCreation = tmp.m_dateTimeCreation;
 							m_bindingListSpecialAddresses = tmp.m_bindingListSpecialAddresses;
