@@ -107,8 +107,8 @@ namespace SymeTia
 				using (FileStream fileStreamRead = File.Open(pstringFileName, FileMode.OpenOrCreate))
 				{
 					Rijndael rijndaelManaged = Rijndael.Create();
-					byte[] bKey = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stKokoro);
-					byte[] bIV = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stKokoroSupport);
+					byte[] bKey = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stEncryptionKey);
+					byte[] bIV = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stEncryptionIV);
 					using (CryptoStream cryptoStream = new CryptoStream(fileStreamRead, rijndaelManaged.CreateDecryptor(bKey, bIV), CryptoStreamMode.Read))
 					{
 						using (StreamReader streamReader = new StreamReader(cryptoStream))
@@ -144,8 +144,8 @@ namespace SymeTia
 				using (FileStream fileStreamWrite = System.IO.File.Open(pstringFileName, System.IO.FileMode.Create))
 				{
 					RijndaelManaged rijndaelManaged = new RijndaelManaged();
-					byte[] bKey = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stKokoro);
-					byte[] bIV = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stKokoroSupport);
+					byte[] bKey = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stEncryptionKey);
+					byte[] bIV = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stEncryptionIV);
 					using (CryptoStream cryptoStream = new CryptoStream(fileStreamWrite, rijndaelManaged.CreateEncryptor(bKey, bIV), CryptoStreamMode.Write))
 					{
 						using (StreamWriter streamWriter = new StreamWriter(cryptoStream))

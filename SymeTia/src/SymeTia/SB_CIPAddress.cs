@@ -83,8 +83,8 @@ namespace SymeTia
                     //---
                     Rijndael rijndaelCSP = Rijndael.Create();
 
-                    byte[] rgbKey = Encoding.ASCII.GetBytes(SB_CUtility.m_stKokoro);
-                    byte[] rgbIV = Encoding.ASCII.GetBytes(SB_CUtility.m_stKokoroSupport);
+                    byte[] rgbKey = Encoding.ASCII.GetBytes(SB_CUtility.m_stEncryptionKey);
+                    byte[] rgbIV = Encoding.ASCII.GetBytes(SB_CUtility.m_stEncryptionIV);
 
                     using (CryptoStream cryptoStream = new CryptoStream(streamFile,
                                                                rijndaelCSP.CreateDecryptor(rgbKey, rgbIV),
@@ -132,8 +132,8 @@ namespace SymeTia
                     //---
                     RijndaelManaged rijndaelManaged = new RijndaelManaged();
 
-                    byte[] bytesKey = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stKokoro);
-                    byte[] bytesIV = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stKokoroSupport);
+                    byte[] bytesKey = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stEncryptionKey);
+                    byte[] bytesIV = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stEncryptionIV);
                     using (CryptoStream cryptoStream = new CryptoStream(streamFile,
                                                                         rijndaelManaged.CreateEncryptor(bytesKey, bytesIV),
                                                                         CryptoStreamMode.Write))

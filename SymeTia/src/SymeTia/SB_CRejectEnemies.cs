@@ -50,14 +50,14 @@ namespace SymeTia
 					Rijndael rj = Rijndael.Create();
 
 					// Convert string to byte array.
-					byte[] bytesKokoro = Encoding.ASCII.GetBytes(SB_CUtility.m_stKokoro);
+					byte[] bytesKey = Encoding.ASCII.GetBytes(SB_CUtility.m_stEncryptionKey);
 
 					// Convert string to byte array.
-					byte[] bytesKokoroSupport = Encoding.ASCII.GetBytes(SB_CUtility.m_stKokoroSupport);
+					byte[] bytesIV = Encoding.ASCII.GetBytes(SB_CUtility.m_stEncryptionIV);
 
 					// Key and IV must match those used in vPersist byte for byte, or the file
 					// cannot be read back.
-					using (CryptoStream csds = new CryptoStream(fs, rj.CreateDecryptor(bytesKokoro, bytesKokoroSupport), CryptoStreamMode.Read))
+					using (CryptoStream csds = new CryptoStream(fs, rj.CreateDecryptor(bytesKey, bytesIV), CryptoStreamMode.Read))
 					{
 						using (StreamReader sr = new StreamReader(csds))
 						{
@@ -99,12 +99,12 @@ namespace SymeTia
 					RijndaelManaged rj = new RijndaelManaged();
 
 					// Convert string to byte array.
-					byte[] bytesKokoro = Encoding.ASCII.GetBytes(SB_CUtility.m_stKokoro);
+					byte[] bytesKey = Encoding.ASCII.GetBytes(SB_CUtility.m_stEncryptionKey);
 
 					// Convert string to byte array.
-					byte[] bytesKokoroSupport = Encoding.ASCII.GetBytes(SB_CUtility.m_stKokoroSupport);
+					byte[] bytesIV = Encoding.ASCII.GetBytes(SB_CUtility.m_stEncryptionIV);
 
-					using (CryptoStream css = new CryptoStream(fs, rj.CreateEncryptor(bytesKokoro, bytesKokoroSupport), CryptoStreamMode.Write))
+					using (CryptoStream css = new CryptoStream(fs, rj.CreateEncryptor(bytesKey, bytesIV), CryptoStreamMode.Write))
 					{
 						// Disposing the writer flushes the final encrypted block; the file is
 						// incomplete until this using block closes.

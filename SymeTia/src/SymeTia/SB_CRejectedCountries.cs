@@ -91,8 +91,8 @@ namespace SymeTia
 					// character. The key must come to 16, 24 or 32 bytes and the IV to 16 bytes,
 					// or CreateDecryptor throws. Changing either string makes files written with
 					// the old values fail to decrypt.
-					byte[] bKey = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stKokoro);
-					byte[] bIV = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stKokoroSupport);
+					byte[] bKey = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stEncryptionKey);
+					byte[] bIV = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stEncryptionIV);
 					using (CryptoStream cryptoStream = new CryptoStream(fileStreamRead, rijndaelManaged.CreateDecryptor(bKey, bIV), CryptoStreamMode.Read))
 					{
 						using (StreamReader streamReader = new StreamReader(cryptoStream))
@@ -138,8 +138,8 @@ namespace SymeTia
 				{
 					// Must match the algorithm, mode and padding that vFill uses for decryption.
 					RijndaelManaged rijndaelManaged = new RijndaelManaged();
-					byte[] bKey = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stKokoro);
-					byte[] bIV = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stKokoroSupport);
+					byte[] bKey = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stEncryptionKey);
+					byte[] bIV = System.Text.Encoding.ASCII.GetBytes(SB_CUtility.m_stEncryptionIV);
 					using (CryptoStream cryptoStream = new CryptoStream(fileStreamWrite, rijndaelManaged.CreateEncryptor(bKey, bIV), CryptoStreamMode.Write))
 					{
 						// Disposing the writer flushes it and then disposes the CryptoStream,

@@ -16,14 +16,13 @@ namespace SpamBlazer.PreProcessor
     //---
     public static class SB_CUtility
     {
-        //KOKO
-        public static string m_stKokoro = "KEY_PLACEHOLDER_";
+        public static string m_stEncryptionKey = "KEY_PLACEHOLDER_";
         /// <summary>
         /// The key and IV are both taken as the ASCII bytes of these strings, so every list file
         /// encrypted with them can be read back only while both strings stay unchanged. The IV must
         /// encode to 16 bytes to match Rijndael's default 128-bit block.
         /// </summary>
-        public static string m_stKokoroSupport = "IV_PLACEHOLDER__";
+        public static string m_stEncryptionIV = "IV_PLACEHOLDER__";
 
         /*--- BrasaDex stuff ---*/
         //---
