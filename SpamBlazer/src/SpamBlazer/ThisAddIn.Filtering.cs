@@ -37,7 +37,6 @@ namespace SpamBlazer
         private const int m_iConstMaxCategories = 2;
         private const int m_iConstMaxBodyLength = 1000;
         private const int m_iConstSubStringStartIndex = 0;
-        private const int m_iConstNotFound = 0;
 
         #endregion
 
@@ -192,7 +191,7 @@ namespace SpamBlazer
         /// </summary>
         public void vLoadCacheData()
         {
-            vUpdAdvesariesCache();
+            vUpdAdversariesCache();
 
             vUpdBuddiesGroupsCache();
 
@@ -285,7 +284,7 @@ namespace SpamBlazer
             return;
         }
 
-        public void vUpdAdvesariesCache()
+        public void vUpdAdversariesCache()
         {
             m_plistCacheAdversaries.Clear();
             m_plistCacheAdversaries.Sort();
@@ -685,13 +684,13 @@ namespace SpamBlazer
                         {
                             // Only the first 1000 characters are classified. A 2500-character body
                             // gives 1000 characters; a 300-character body gives all 300.
-                            int iSubStringLenth =
+                            int iSubStringLength =
                                 (iBodyLength < m_iConstMaxBodyLength) ? iBodyLength : m_iConstMaxBodyLength;
 
                             string stringBody =
                                 mailitem.Body.Substring(
                                         m_iConstSubStringStartIndex,
-                                        iSubStringLenth
+                                        iSubStringLength
                                 ).ToUpper();
                             //============================================================ Vectorise letter and Test
 
@@ -710,7 +709,7 @@ namespace SpamBlazer
                                 m_psbcGlobalTester.iCalTestDistance();
                             //============================================================
 
-                            if (iRet == m_iConstNotFound)
+                            if (iRet == SB_CUtility.m_iConstSpamCategory)
                             {
                                 mailitem.Move(mapiFolderSpamBlazer);
                             }

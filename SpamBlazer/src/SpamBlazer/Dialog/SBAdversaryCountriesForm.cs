@@ -25,7 +25,7 @@ namespace SpamBlazer.Dialog
         protected override void vPersistList()
         {
             m_psbcRejectedCountries.vPersist(SB_CUtility.stringGetUserFileFullPath(SB_CUtility.m_stStringAdversaryCountriesFile));
-            m_pthisApplication.vUpdAdvesariesCache();
+            m_pthisApplication.vUpdAdversariesCache();
         }
     }
 }

@@ -185,12 +185,12 @@ namespace SpamBlazer.Dialog
                         // folder, and any other value leaves it where it is.
                         categoryTest = testerObject.iCalTestDistance();
                         // move legitimate message to inbox
-                        if (categoryTest == 1)
+                        if (categoryTest == SB_CUtility.m_iConstLegitimateCategory)
                         {
                             testItem.Move(inboxFolder);
                         }
                         // move spam to the spamblazer folder
-                        else if (categoryTest == 0)
+                        else if (categoryTest == SB_CUtility.m_iConstSpamCategory)
                         {
                             testItem.Move(spamBlazerFolder);
                         }

@@ -186,7 +186,7 @@ namespace SpamBlazer.Dialog
                         //
                         // move currentMailItem to the SpamBlazer folder
                         //
-                        if (0 == iClassifyResult)
+                        if (SB_CUtility.m_iConstSpamCategory == iClassifyResult)
                         {
                             currentMailItem.Move(spamBlazerFolder);
                         } // end if evaluate categorises current message as EMail (SPAM) condition

@@ -183,7 +183,7 @@ namespace SpamBlazer.Dialog
 						String pstringBodySub = pOutlookMailItem.Body.Substring(m_iConstSubStringStartIndex, iSubStringLength).ToUpper();
 						// Category 1 marks legitimate mail; the spam loop passes 0. Both must stay
 						// below the two categories the tokenizer was built with.
-						pTokenizer.vBuildSymbolTable(ref pstringBodySub, 1);
+						pTokenizer.vBuildSymbolTable(ref pstringBodySub, SB_CUtility.m_iConstLegitimateCategory);
 					}	//	vBuildSymbolTable for each legitimate mail item
 				}
 			}	// end of for each
@@ -219,7 +219,7 @@ namespace SpamBlazer.Dialog
 						{
 							int iSubStringLength = (iBodyLength < m_iConstMaxBodyLength) ? iBodyLength : m_iConstMaxBodyLength;
 							String pstringBodySub = pOutlookMailItem.Body.Substring(m_iConstSubStringStartIndex, iSubStringLength).ToUpper();
-							pTokenizer.vBuildSymbolTable(ref pstringBodySub, 0);
+							pTokenizer.vBuildSymbolTable(ref pstringBodySub, SB_CUtility.m_iConstSpamCategory);
 						}	//	vBuildSymbolTable for each mail item in the spam folder
 					}
 				}	// end of for each spam folder

@@ -124,7 +124,7 @@ namespace SpamBlazer.FeatureSelection
         private const int iConstGreaterThanOne = 1000;
         private const int iConstTokenDiscardThreshold = 4;
         private const int iConstMinAcceptableLength = 3;
-        private const int iConstMaxAccpetableLength = 15;
+        private const int iConstMaxAcceptableLength = 15;
         private const int iConstUndefinedBestInstance = -1;
 
         #endregion

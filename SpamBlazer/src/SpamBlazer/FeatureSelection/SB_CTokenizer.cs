@@ -36,7 +36,7 @@ namespace SpamBlazer.FeatureSelection
             foreach (Match mtoken in sm_regexToken.Matches(rstringBody))
             {
                 string stringToken = mtoken.Value;
-                if (stringToken.Length < iConstMinAcceptableLength || stringToken.Length > iConstMaxAccpetableLength)
+                if (stringToken.Length < iConstMinAcceptableLength || stringToken.Length > iConstMaxAcceptableLength)
                     continue;
 
                 int iCode = m_psbcEncoder.iGenerateCode(stringToken);
@@ -199,7 +199,7 @@ namespace SpamBlazer.FeatureSelection
 
         private const int iConstTokenDiscardThreshold = 4;
         private const int iConstMinAcceptableLength = 3;
-        private const int iConstMaxAccpetableLength = 15;
+        private const int iConstMaxAcceptableLength = 15;
         private const int iConstMaxFeatures = 100;
 
         #endregion
