@@ -64,14 +64,12 @@ namespace Microsoft.Office.Interop.Outlook
         MAPIFolder Add(string Name, object Type);
     }
 
-    public interface _Items : IEnumerable
+    public interface Items : IEnumerable
     {
         int Count { get; }
         Items Restrict(string Filter);
         void Sort(string Property, object Descending);
     }
-
-    public interface Items : _Items { }
 
     public interface PropertyAccessor
     {

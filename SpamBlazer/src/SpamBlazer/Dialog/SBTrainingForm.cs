@@ -145,7 +145,7 @@ namespace SpamBlazer.Dialog
 			String stringFilterSpamTo = m_pdateTimeSpamTo.Date.AddDays(1).ToShortDateString();
 			String stringFilterLegitimate = String.Format("[ReceivedTime] >= '{0}' AND [ReceivedTime] < '{1}'", stringFilterLegitimateFrom, stringFilterLegitimateTo);
 			pOutlookItemsLegitimate = pOutlookItemsLegitimate.Restrict(stringFilterLegitimate);
-			((Outlook._Items)pOutlookItemsLegitimate).Sort("[SenderEmailAddress]", false);
+			pOutlookItemsLegitimate.Sort("[SenderEmailAddress]", false);
 
 			progressBarTraining.Minimum = 1;
 			progressBarTraining.Value = 1;
@@ -192,7 +192,7 @@ namespace SpamBlazer.Dialog
 				Outlook.Items pOutlookItemsSpam = m_pMAPIFolderSpam.Items;
 				String stringFilter = String.Format("[ReceivedTime] >= '{0}' AND [ReceivedTime] < '{1}'", stringFilterSpamFrom, stringFilterSpamTo);
 				pOutlookItemsSpam = pOutlookItemsSpam.Restrict(stringFilter);
-				((Outlook._Items)pOutlookItemsSpam).Sort("[SenderEmailAddress]", false);
+				pOutlookItemsSpam.Sort("[SenderEmailAddress]", false);
 
 				progressBarTraining.Minimum = 1;
 				progressBarTraining.Value = 1;
