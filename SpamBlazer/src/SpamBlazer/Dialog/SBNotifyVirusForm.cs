@@ -26,7 +26,7 @@ namespace SpamBlazer.Dialog
             // the stored setting.
             m_psbcGeneralOptions.vFill(SB_CUtility.stringGetUserFileFullPath(
                                        SB_CUtility.m_stStringGeneralOptionsFile));
-            virusGeneralOptionsBindingSource.DataSource = m_psbcGeneralOptions;
+            generalOptionsBindingSource.DataSource = m_psbcGeneralOptions;
         }
 
         private void buttonYes_Click(object sender, EventArgs e)
@@ -34,7 +34,7 @@ namespace SpamBlazer.Dialog
             // Validate and EndEdit push the checkbox state into the options object before it is
             // written back. Without them, the last change could be lost.
             this.Validate();
-            this.virusGeneralOptionsBindingSource.EndEdit();
+            this.generalOptionsBindingSource.EndEdit();
             m_psbcGeneralOptions.vPersist(
                 SB_CUtility.stringGetUserFileFullPath(SB_CUtility.m_stStringGeneralOptionsFile));
             // Only Yes saves the options. No closes without saving and leaves the designer's
@@ -55,7 +55,7 @@ namespace SpamBlazer.Dialog
         protected void vSetNotification(string stringKind, string stringOption)
         {
             checkBoxGetConfirmation.DataBindings.Clear();
-            checkBoxGetConfirmation.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.virusGeneralOptionsBindingSource, stringOption, true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            checkBoxGetConfirmation.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.generalOptionsBindingSource, stringOption, true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             labelMainText.Text = labelMainText.Text.Replace("virus", stringKind.ToLower());
             checkBoxGetConfirmation.Text = checkBoxGetConfirmation.Text.Replace("virus", stringKind.ToLower());
             this.Text = this.Text.Replace("Virus", stringKind);
@@ -93,13 +93,13 @@ namespace SpamBlazer.Dialog
             this.buttonYes = new System.Windows.Forms.Button();
             this.panelMiddle = new System.Windows.Forms.Panel();
             this.checkBoxGetConfirmation = new System.Windows.Forms.CheckBox();
-            this.virusGeneralOptionsBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.generalOptionsBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.labelQuestion = new System.Windows.Forms.Label();
             this.helpProviderNotifyVirus = new System.Windows.Forms.HelpProvider();
             this.panelTop.SuspendLayout();
             this.panelBottom.SuspendLayout();
             this.panelMiddle.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.virusGeneralOptionsBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.generalOptionsBindingSource)).BeginInit();
             this.SuspendLayout();
             // 
             // panelTop
@@ -171,7 +171,7 @@ namespace SpamBlazer.Dialog
             // 
             // checkBoxGetConfirmation
             // 
-            this.checkBoxGetConfirmation.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.virusGeneralOptionsBindingSource, "NotifyVirusEmail", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.checkBoxGetConfirmation.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.generalOptionsBindingSource, "NotifyVirusEmail", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.checkBoxGetConfirmation.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.checkBoxGetConfirmation.ForeColor = System.Drawing.Color.Red;
             this.helpProviderNotifyVirus.SetHelpKeyword(this.checkBoxGetConfirmation, "SBNotifyVirusDialog.htm#checkBoxConfirmation");
@@ -185,9 +185,9 @@ namespace SpamBlazer.Dialog
     ") to SpamBlazer servers.";
             this.checkBoxGetConfirmation.UseVisualStyleBackColor = true;
             // 
-            // virusGeneralOptionsBindingSource
+            // generalOptionsBindingSource
             // 
-            this.virusGeneralOptionsBindingSource.DataSource = typeof(SymeTia.SB_CGeneralOptions);
+            this.generalOptionsBindingSource.DataSource = typeof(SymeTia.SB_CGeneralOptions);
             // 
             // labelQuestion
             // 
@@ -229,7 +229,7 @@ namespace SpamBlazer.Dialog
             this.panelTop.ResumeLayout(false);
             this.panelBottom.ResumeLayout(false);
             this.panelMiddle.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.virusGeneralOptionsBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.generalOptionsBindingSource)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -244,7 +244,7 @@ namespace SpamBlazer.Dialog
         private System.Windows.Forms.Label labelMainText;
         private System.Windows.Forms.Label labelQuestion;
         private System.Windows.Forms.CheckBox checkBoxGetConfirmation;
-        private System.Windows.Forms.BindingSource virusGeneralOptionsBindingSource;
+        private System.Windows.Forms.BindingSource generalOptionsBindingSource;
         private System.Windows.Forms.HelpProvider helpProviderNotifyVirus;
         private SB_CGeneralOptions m_psbcGeneralOptions;
     }
